@@ -1,0 +1,12 @@
+namespace SmartImport.Calculations.Fields
+{
+    /// <summary>
+    /// Holds no state or behaviour.
+    /// </summary>
+    public class UnitWeight
+    {
+        public UnitWeight()
+        {
+        }
+    }
+}

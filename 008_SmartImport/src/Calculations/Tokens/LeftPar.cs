@@ -1,0 +1,10 @@
+namespace SmartImport.Calculations.Tokens
+{
+    public class LeftPar : Operator
+    {
+        public override string ToString()
+        {
+            return "(";
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace SmartImport.Calculations.Tokens
+{
+    public class OpDiv : Operator
+    {
+        public override string ToString()
+        {
+            return "/";
+        }
+    }
+}
