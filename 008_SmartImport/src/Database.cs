@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
 
-namespace SmartImport
+namespace SmartImport.Database
 {
     public static class Database
     {

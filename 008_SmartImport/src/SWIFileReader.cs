@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SmartImport.Format_Settings;
+using SmartImport.Forms;
 using SmartImport.Readers;
 
 namespace SmartImport

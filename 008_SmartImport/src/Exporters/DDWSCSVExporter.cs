@@ -1,4 +1,3 @@
-using SmartImport.Function;
 using SmartImport.Format_Settings;
 using System;
 using System.Collections.Generic;

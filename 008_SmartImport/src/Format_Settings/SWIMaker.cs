@@ -2,7 +2,7 @@ using SmartImport.Forms;
 using System;
 using System.IO;
 using System.Windows.Forms;
-using static SmartImport.Forms.MappingView;
+using static SmartImport.Format_Settings.MappingView;
 
 namespace SmartImport.Format_Settings
 {

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
-using static SmartImport.Forms.MappingView;
+using static SmartImport.Format_Settings.MappingView;
 
 namespace SmartImport.Format_Settings
 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using SmartImport.Calculations;
 using SmartImport.Forms;
-using SmartImport.Transformations;
 
 namespace SmartImport.Forms
 {

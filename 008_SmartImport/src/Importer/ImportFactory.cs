@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using SmartImport.Format_Settings;
 using SmartImport.Forms;
-using SmartImport.Importer.DataTransform;
 
 namespace SmartImport.Importer
 {

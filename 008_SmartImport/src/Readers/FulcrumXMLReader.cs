@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Xml;
-using SmartImport.Sql;
 using SmartImport.Forms;
 using SmartImport.Format_Settings;
 using SmartImport.Readers;
@@ -36,7 +35,7 @@ namespace SmartImport.Readers
             }
             catch (Exception e2)
             {
-                SmartImport.Forms.GUIOutput.Message(e2.Message + Environment.NewLine + e2.StackTrace);
+                GUIOutput.Message(e2.Message + Environment.NewLine + e2.StackTrace);
             }
             potentialDeletes = new Hashtable();
             foundSQL = false;
@@ -53,9 +52,9 @@ namespace SmartImport.Readers
             if (foundSQL&&SQLDeleteItems.ToUpper().Contains("[SKIP]"))
             {
                 IsValidReader = false;
-                SmartImport.Forms.GUIOutput.Message("All fields used in delete filter have to be mapped.");
+                GUIOutput.Message("All fields used in delete filter have to be mapped.");
                 ferror.SetError(FormatError.ErrorType.XMLFILTERMAPPING);
-                SmartImport.Forms.GUIOutput.Log(form, ferror.GetErrorMessage("", ""), true);
+                GUIOutput.Log(form, ferror.GetErrorMessage("", ""), true);
             }
             xmlReader.Close();
 
@@ -339,7 +338,7 @@ namespace SmartImport.Readers
                                     int fieldMapVal = fieldMap[swName];
                                     if (t.Count()<fieldMapVal+1)
                                     {
-                                        SmartImport.Forms.GUIOutput.Log(form, string.Format("Multiple mappings for field: {0}", swName), true);
+                                        GUIOutput.Log(form, string.Format("Multiple mappings for field: {0}", swName), true);
                                         continue;
                                     }
                                     t[fieldMap[swName]] = xmlReader.Value;

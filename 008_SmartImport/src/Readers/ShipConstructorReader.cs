@@ -15,6 +15,7 @@ namespace SmartImport.Readers
         private string _delim;
         private string DeleteFile;
         private StreamReader DeleteReader;
+        private List<string> am;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ShipConstructorReader" /> class.
@@ -34,7 +35,7 @@ namespace SmartImport.Readers
             }
             catch (Exception ee)
             {
-                SmartImport.Forms.GUIOutput.Message("Can't open " + @file + " as text file" + Environment.NewLine + ee.Message + Environment.NewLine + ee.StackTrace);
+                GUIOutput.Message("Can't open " + @file + " as text file" + Environment.NewLine + ee.Message + Environment.NewLine + ee.StackTrace);
             }
             if (DeleteFile==null||DeleteFile == "")
             {
@@ -48,7 +49,7 @@ namespace SmartImport.Readers
                 }
                 catch (Exception ee)
                 {
-                    SmartImport.Forms.GUIOutput.Message("Can't open " + DeleteFile + " as text file" + Environment.NewLine + ee.Message + Environment.NewLine + ee.StackTrace);
+                    GUIOutput.Message("Can't open " + DeleteFile + " as text file" + Environment.NewLine + ee.Message + Environment.NewLine + ee.StackTrace);
                 }
             }
             if (DeleteReader != null)

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data.SqlClient;
 using SmartImport.Readers;
-using SmartImport.Sql;
 using SmartImport.Forms;
 using SmartImport.Format_Settings;
 
@@ -40,7 +39,7 @@ namespace SmartImport.Readers
             }
             catch (Exception ee)
             {
-                SmartImport.Forms.GUIOutput.Message("Can't open " + @file + " as text file" + Environment.NewLine + ee.Message + Environment.NewLine + ee.StackTrace);
+                GUIOutput.Message("Can't open " + @file + " as text file" + Environment.NewLine + ee.Message + Environment.NewLine + ee.StackTrace);
             }
             if (sreader != null)
             {

@@ -1,5 +1,3 @@
-using SmartImport.Base;
-
 namespace SmartImport.Units.TimeUnits
 {
     /// <summary>
