@@ -242,6 +242,7 @@ namespace WindowsFormsApp1.ShipWeight
     public class ShipWeightService
     {
         ShipWeightDataContext _context;
+        string _server, _database;
 
         public ShipWeightService(
             string server = null,
@@ -259,15 +260,16 @@ namespace WindowsFormsApp1.ShipWeight
                 server = Program.sServer;
             if (database == null)
                 database = Program.sDbName;
+            _server = server; _database = database;
 
             _context = new ShipWeightDataContext();
             // Keys are the text before '='; values start as the whole entry. For example, "Data
             // Source=A" first maps "Data Source" to "Data Source=A", and the loop below reduces
             // the value to "A".
-            var dict = _context.Connection.ConnectionString.Split(';').ToDictionary(item => item.Split('=')[0]);
+            var dict = _context.Connection.ConnectionString.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToDictionary(item => item.Split('=')[0]);
             // The keys are copied first because changing a value while enumerating Keys throws.
             foreach (var key in dict.Keys.ToArray())
-                dict[key] = dict[key].Split('=')[1];
+                dict[key] = dict[key].Split(new[] { '=' }, 2)[1];
             // These two settings are replaced or added; every other setting in the default string
             // is kept.
             dict["Data Source"] = server;
@@ -342,12 +344,12 @@ namespace WindowsFormsApp1.ShipWeight
         }
 
         /// <summary>
-        /// Drops all pending changes by replacing the context. The new context uses the Program
-        /// defaults, not the server or database given to the constructor.
+        /// Drops all pending changes by replacing the context. The new context uses the server and
+        /// database the service was made with.
         /// </summary>
         internal void RjectChanges()
         {
-            CreateContext();
+            CreateContext(_server, _database);
         }
     }
 }
