@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Appearance reader class.
 	/// </summary>
-	class Appearance_DG : UnkDg, IAppearance_dg
+	partial class Appearance_DG : UnkDg, IAppearance_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Arc and Spline 3D curve reader class.
 	/// </summary>
-	class ArcSpline3DCurve_DG : UnkDg, IArcSpline3DCurve_dg
+	partial class ArcSpline3DCurve_DG : UnkDg, IArcSpline3DCurve_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

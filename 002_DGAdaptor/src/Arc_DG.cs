@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Arc wrapper.
 	/// </summary>
-	class Arc_DG : UnkDg, IArc_dg
+	partial class Arc_DG : UnkDg, IArc_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IArrayBool_DG.
 	/// </summary>
-	class ArrayBool_DG : UnkDg, IArrayBool_dg
+	partial class ArrayBool_DG : UnkDg, IArrayBool_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IArrayDouble_DG.
 	/// </summary>
-	class ArrayDouble_DG : UnkDg, IArrayDouble_dg
+	partial class ArrayDouble_DG : UnkDg, IArrayDouble_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IArrayInt_DG.
 	/// </summary>
-	class ArrayInt_DG : UnkDg, IArrayInt_dg
+	partial class ArrayInt_DG : UnkDg, IArrayInt_dg
 	{
 		public override IUnk Query(String typeName)
 		{

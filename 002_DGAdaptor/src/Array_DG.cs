@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IArray_DG.
 	/// </summary>
-	class Array_DG : UnkDg, IArray_dg
+	partial class Array_DG : UnkDg, IArray_dg
 	{
 		public override IUnk Query(String typeName)
 		{

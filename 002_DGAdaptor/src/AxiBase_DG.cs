@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// AxiBase wrapper.
 	/// </summary>
-	class AxiBase_DG : UnkDg, IAxiBase_dg
+	partial class AxiBase_DG : UnkDg, IAxiBase_dg
 	{
 		public override IUnk Query(String typeName)
 		{

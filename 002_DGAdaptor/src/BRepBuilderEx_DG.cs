@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepBuilderEx_DG.
 	/// </summary>
-	class BRepBuilderEx_DG : UnkDg, IBRepBuilderEx_dg
+	partial class BRepBuilderEx_DG : UnkDg, IBRepBuilderEx_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

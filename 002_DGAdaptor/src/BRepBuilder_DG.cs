@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepBuilder_DG.
 	/// </summary>
-	class BRepBuilder_DG : UnkDg, IBRepBuilder_dg
+	partial class BRepBuilder_DG : UnkDg, IBRepBuilder_dg
 	{
 		public override IUnk Query(String typeName)
 		{

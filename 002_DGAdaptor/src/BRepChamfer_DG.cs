@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepChamfer_DG.
 	/// </summary>
-	class BRepChamfer_DG : UnkDg, IBRepChamfer_dg
+	partial class BRepChamfer_DG : UnkDg, IBRepChamfer_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepCompositeSolid_DG.
 	/// </summary>
-	class BRepCompositeSolid_DG : UnkDg, IBRepCompositeSolid_dg
+	partial class BRepCompositeSolid_DG : UnkDg, IBRepCompositeSolid_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

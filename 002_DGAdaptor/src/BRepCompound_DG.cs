@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepCompound_DG.
 	/// </summary>
-	class BRepCompound_DG : UnkDg, IBRepCompound_dg
+	partial class BRepCompound_DG : UnkDg, IBRepCompound_dg
 	{
 		public override IUnk Query(String typeName)
 		{

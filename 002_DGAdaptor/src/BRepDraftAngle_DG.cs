@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepDraftAngle_DG.
 	/// </summary>
-	class BRepDraftAngle_DG : UnkDg, IBRepDraftAngle_dg
+	partial class BRepDraftAngle_DG : UnkDg, IBRepDraftAngle_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

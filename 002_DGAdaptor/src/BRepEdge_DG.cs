@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepEdge_DG.
 	/// </summary>
-	class BRepEdge_DG : UnkDg, IBRepEdge_dg
+	partial class BRepEdge_DG : UnkDg, IBRepEdge_dg
 	{
 		public override IUnk Query(String typeName)
 		{

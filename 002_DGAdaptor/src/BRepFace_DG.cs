@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepFace_DG.
 	/// </summary>
-	class BRepFace_DG : UnkDg, IBRepFace_dg
+	partial class BRepFace_DG : UnkDg, IBRepFace_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

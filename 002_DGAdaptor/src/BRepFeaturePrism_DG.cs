@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepFeaturePrism_DG.
 	/// </summary>
-	class BRepFeaturePrism_DG : UnkDg, IBRepFeaturePrism_dg
+	partial class BRepFeaturePrism_DG : UnkDg, IBRepFeaturePrism_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

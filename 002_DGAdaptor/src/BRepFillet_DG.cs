@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepFillet_DG.
 	/// </summary>
-	class BRepFillet_DG : UnkDg, IBRepFillet_dg
+	partial class BRepFillet_DG : UnkDg, IBRepFillet_dg
 	{
 		public override IUnk Query(String typeName)
 		{

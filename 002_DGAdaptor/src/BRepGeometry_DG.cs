@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepGeometry_DG.
 	/// </summary>
-	class BRepGeometry_DG : UnkDg, IBRepGeometry_dg
+	partial class BRepGeometry_DG : UnkDg, IBRepGeometry_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

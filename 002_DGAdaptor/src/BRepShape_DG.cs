@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepShape_DG.
 	/// </summary>
-	class BRepShape_DG : UnkDg, IBRepShape_dg
+	partial class BRepShape_DG : UnkDg, IBRepShape_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepShell_DG.
 	/// </summary>
-	class BRepShell_DG : UnkDg, IBRepShell_dg
+	partial class BRepShell_DG : UnkDg, IBRepShell_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepSolid_DG.
 	/// </summary>
-	class BRepSolid_DG : UnkDg, IBRepSolid_dg
+	partial class BRepSolid_DG : UnkDg, IBRepSolid_dg
 	{
 		public override IUnk Query(String typeName)
 		{

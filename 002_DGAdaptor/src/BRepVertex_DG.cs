@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepVertex_DG.
 	/// </summary>
-	class BRepVertex_DG : UnkDg, IBRepVertex_dg
+	partial class BRepVertex_DG : UnkDg, IBRepVertex_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBRepWire_DG.
 	/// </summary>
-	class BRepWire_DG : UnkDg, IBRepWire_dg
+	partial class BRepWire_DG : UnkDg, IBRepWire_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBSplineCurve2d_DG.
 	/// </summary>
-	class BSplineCurve2d_DG : UnkDg, IBSplineCurve2d_dg
+	partial class BSplineCurve2d_DG : UnkDg, IBSplineCurve2d_dg
 	{
 		public override IUnk Query(String typeName)
 		{

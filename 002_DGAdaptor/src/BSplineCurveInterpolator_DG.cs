@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBSplineCurveInterpolator_DG.
 	/// </summary>
-	class BSplineCurveInterpolator_DG : UnkDg, IBSplineCurveInterpolator_dg
+	partial class BSplineCurveInterpolator_DG : UnkDg, IBSplineCurveInterpolator_dg
 	{
 		public override IUnk Query(String typeName)
 		{

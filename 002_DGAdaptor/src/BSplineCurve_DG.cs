@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// IBSplineCurve_DG wrapper.
 	/// </summary>
-	class BSplineCurve_DG : UnkDg, IBSplineCurve_dg
+	partial class BSplineCurve_DG : UnkDg, IBSplineCurve_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBSplineSurface_DG.
 	/// </summary>
-	class BSplineSurface_DG : UnkDg, IBSplineSurface_dg
+	partial class BSplineSurface_DG : UnkDg, IBSplineSurface_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Bezier surface reader class.
 	/// </summary>
-	class BezierSurface_DG : UnkDg, IBezierSurface_dg
+	partial class BezierSurface_DG : UnkDg, IBezierSurface_dg
 	{
 		public override IUnk Query(String typeName)
 		{

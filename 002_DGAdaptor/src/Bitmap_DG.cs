@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Bitmap reader class.
 	/// </summary>
-	class Bitmap_DG : UnkDg, IBitmap_dg
+	partial class Bitmap_DG : UnkDg, IBitmap_dg
 	{	
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Blob wrapper.
 	/// </summary>
-	class Blob_DG : UnkDg, IBlob_dg
+	partial class Blob_DG : UnkDg, IBlob_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBooleanEntity_DG.
 	/// </summary>
-	class BooleanEntity_DG : UnkDg, IBooleanEntity_dg
+	partial class BooleanEntity_DG : UnkDg, IBooleanEntity_dg
 	{
 		public override IUnk Query(String typeName)
 		{

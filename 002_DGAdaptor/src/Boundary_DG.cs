@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBoundary_DG.
 	/// </summary>
-	class Boundary_DG : UnkDg, IBoundary_dg
+	partial class Boundary_DG : UnkDg, IBoundary_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IBox_DG.
 	/// </summary>
-	class Box_DG : UnkDg, IBox_dg
+	partial class Box_DG : UnkDg, IBox_dg
 	{
 		public override IUnk Query(String typeName)
 		{

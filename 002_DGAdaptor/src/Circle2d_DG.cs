@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for ICircle2d_DG.
 	/// </summary>
-	class Circle2d_DG : UnkDg, ICircle2d_dg
+	partial class Circle2d_DG : UnkDg, ICircle2d_dg
 	{
 		public override IUnk Query(String typeName)
 		{

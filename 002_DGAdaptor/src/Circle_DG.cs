@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for ICircle_DG.
 	/// </summary>
-	class Circle_DG : UnkDg, ICircle_dg
+	partial class Circle_DG : UnkDg, ICircle_dg
 	{	
 		public override IUnk Query(String typeName)
 		{

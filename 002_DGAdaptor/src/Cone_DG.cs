@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for ICone_DG.
 	/// </summary>
-	class Cone_DG : UnkDg, ICone_dg
+	partial class Cone_DG : UnkDg, ICone_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IConstraint_DG.
 	/// </summary>
-	class Constraint_DG : UnkDg, IConstraint_dg
+	partial class Constraint_DG : UnkDg, IConstraint_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IContext_DG.
 	/// </summary>
-	class Context_DG : UnkDg, IContext_dg
+	partial class Context_DG : UnkDg, IContext_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// IControlInitialisationContext_DG wrapper.
 	/// </summary>
-	class ControlInitialisationContext_DG : UnkDg, IControlInitialisationContext_dg
+	partial class ControlInitialisationContext_DG : UnkDg, IControlInitialisationContext_dg
 	{
 		public override IUnk Query(String typeName)
 		{

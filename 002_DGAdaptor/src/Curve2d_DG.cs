@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for ICurve2d_DG.
 	/// </summary>
-	class Curve2d_DG : UnkDg, ICurve2d_dg
+	partial class Curve2d_DG : UnkDg, ICurve2d_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// ICurveArray_DG wrapper.
 	/// </summary>
-	class CurveArray_DG : UnkDg, ICurveArray_dg
+	partial class CurveArray_DG : UnkDg, ICurveArray_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for ICurveFreeForm_DG.
 	/// </summary>
-	class CurveFreeForm_DG : UnkDg, ICurveFreeForm_dg
+	partial class CurveFreeForm_DG : UnkDg, ICurveFreeForm_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for ICurveGeometry_DG.
 	/// </summary>
-	class CurveGeometry_DG : UnkDg, ICurveGeometry_dg
+	partial class CurveGeometry_DG : UnkDg, ICurveGeometry_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Curve reader class.
 	/// </summary>
-	class Curve_DG : UnkDg, ICurve_dg
+	partial class Curve_DG : UnkDg, ICurve_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

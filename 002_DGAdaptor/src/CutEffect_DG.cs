@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for ICutEffect_DG.
 	/// </summary>
-	class CutEffect_DG : UnkDg, ICutEffect_dg
+	partial class CutEffect_DG : UnkDg, ICutEffect_dg
 	{
 		public override IUnk Query(String typeName)
 		{

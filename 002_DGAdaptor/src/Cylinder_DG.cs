@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for ICylinder_DG.
 	/// </summary>
-	class Cylinder_DG : UnkDg, ICylinder_dg
+	partial class Cylinder_DG : UnkDg, ICylinder_dg
 	{
 		public override IUnk Query(String typeName)
 		{

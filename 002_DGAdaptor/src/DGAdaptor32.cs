@@ -309,6 +309,46 @@ namespace DGAdaptor
         {
             return m_v[i];
         }
+
+        internal static double Dot(double[] a, double[] b)
+        {
+            return a[0] * b[0] + a[1] * b[1] + a[2] * b[2];
+        }
+
+        /// <summary>
+        /// Rotates this vector by angle (radians, right-handed) about axis (Rodrigues' formula). A
+        /// zero axis leaves it unchanged.
+        /// </summary>
+        public void Rotate(Vect_dg axis, double angle)
+        {
+            double len = Math.Sqrt(Dot(axis.m_v, axis.m_v));
+            if (len == 0.0)
+                return;
+            double x = axis.m_v[0] / len, y = axis.m_v[1] / len, z = axis.m_v[2] / len;
+            double[] v = m_v;
+            double c = Math.Cos(angle), s = Math.Sin(angle);
+            double k = (x * v[0] + y * v[1] + z * v[2]) * (1.0 - c);
+            Set(v[0] * c + (y * v[2] - z * v[1]) * s + x * k,
+                v[1] * c + (z * v[0] - x * v[2]) * s + y * k,
+                v[2] * c + (x * v[1] - y * v[0]) * s + z * k);
+        }
+
+        /// <summary>
+        /// Removes from this vector its component along v. Returns false, leaving this vector
+        /// unchanged, when v is zero or this vector is parallel to it.
+        /// </summary>
+        public bool MakeOrtho(Vect_dg v)
+        {
+            double vv = Dot(v.m_v, v.m_v);
+            if (vv == 0.0)
+                return false;
+            double f = Dot(m_v, v.m_v) / vv;
+            double x = m_v[0] - f * v.m_v[0], y = m_v[1] - f * v.m_v[1], z = m_v[2] - f * v.m_v[2];
+            if (Math.Sqrt(x * x + y * y + z * z) <= 1e-10 * Math.Sqrt(Dot(m_v, m_v)))
+                return false;
+            Set(x, y, z);
+            return true;
+        }
     }
 
     public class Line_dg
@@ -385,6 +425,67 @@ namespace DGAdaptor
 
             m_direction = new Vect_dg(dir);
         }
+
+        /// <summary>
+        /// Distance between this line and line (origin + t * direction). Fills the nearest points,
+        /// their parameters and the location, as in LineVsLineLocation_DG: 0 unknown (a zero
+        /// direction), 1 skew, 2 intersecting, 3 parallel, 4 coincident. For parallel lines the
+        /// point on this line is its origin.
+        /// </summary>
+        public double Dist(Line_dg line, Point_dg pointThis, Point_dg pointOther, ref double paramThis, ref double paramOther, ref int location)
+        {
+            double[] o1 = m_origin.m_x, d1 = m_direction.m_v, o2 = line.m_origin.m_x, d2 = line.m_direction.m_v;
+            double[] w = { o1[0] - o2[0], o1[1] - o2[1], o1[2] - o2[2] };
+            double a = Vect_dg.Dot(d1, d1), b = Vect_dg.Dot(d1, d2), c = Vect_dg.Dot(d2, d2);
+            double d = Vect_dg.Dot(d1, w), e = Vect_dg.Dot(d2, w);
+            double denom = a * c - b * b;
+            bool parallel = denom <= 1e-20 * a * c;
+            if (parallel)
+            {
+                paramThis = 0.0;
+                paramOther = c == 0.0 ? 0.0 : e / c;
+            }
+            else
+            {
+                paramThis = (b * e - c * d) / denom;
+                paramOther = (a * e - b * d) / denom;
+            }
+            for (int i = 0; i < 3; i++)
+            {
+                pointThis.m_x[i] = o1[i] + paramThis * d1[i];
+                pointOther.m_x[i] = o2[i] + paramOther * d2[i];
+            }
+            double[] p = pointThis.m_x, q = pointOther.m_x;
+            double dist = Math.Sqrt((p[0] - q[0]) * (p[0] - q[0]) + (p[1] - q[1]) * (p[1] - q[1]) + (p[2] - q[2]) * (p[2] - q[2]));
+            if (a == 0.0 || c == 0.0)
+                location = 0;
+            else if (parallel)
+                location = dist <= 1e-10 ? 4 : 3;
+            else
+                location = dist <= 1e-10 ? 2 : 1;
+            return dist;
+        }
+
+        /// <summary>
+        /// Sets this line to the intersection of two planes given as origin and normal: the unit
+        /// direction n1 x n2, through the point of the line nearest to (0,0,0). Returns false,
+        /// leaving this line unchanged, for parallel planes.
+        /// </summary>
+        public bool IntersectPlanes(Line_dg plane1, Line_dg plane2)
+        {
+            double[] n1 = plane1.m_direction.m_v, n2 = plane2.m_direction.m_v;
+            double[] dir = { n1[1] * n2[2] - n1[2] * n2[1], n1[2] * n2[0] - n1[0] * n2[2], n1[0] * n2[1] - n1[1] * n2[0] };
+            double a = Vect_dg.Dot(n1, n1), b = Vect_dg.Dot(n1, n2), c = Vect_dg.Dot(n2, n2);
+            double cross = Vect_dg.Dot(dir, dir);
+            if (cross <= 1e-20 * a * c)
+                return false;
+            double h1 = Vect_dg.Dot(n1, plane1.m_origin.m_x), h2 = Vect_dg.Dot(n2, plane2.m_origin.m_x);
+            double f1 = (h1 * c - h2 * b) / cross, f2 = (h2 * a - h1 * b) / cross;
+            double len = Math.Sqrt(cross);
+            m_origin = new Point_dg(f1 * n1[0] + f2 * n2[0], f1 * n1[1] + f2 * n2[1], f1 * n1[2] + f2 * n2[2]);
+            m_direction = new Vect_dg(dir[0] / len, dir[1] / len, dir[2] / len);
+            return true;
+        }
     }
 
     public class Range_dg
@@ -455,6 +556,42 @@ namespace DGAdaptor
         {
             m_min = min;
             m_max = max;
+        }
+
+        /// <summary>
+        /// Parameter range of the line origin + t * direction inside the axis ranges of a box or a
+        /// rectangle; empty (min 1e100, max -1e100) when the line misses them or one is empty.
+        /// </summary>
+        internal static Range_dg GetLineParameters(Range_dg[] ranges, double[] origin, double[] direction)
+        {
+            double tMin = -1e100, tMax = 1e100;
+            for (int i = 0; i < ranges.Length; i++)
+            {
+                double lo = ranges[i].m_min - origin[i], hi = ranges[i].m_max - origin[i];
+                if (lo > hi || (direction[i] == 0.0 && (lo > 0.0 || hi < 0.0)))
+                    return new Range_dg(1e100, -1e100);
+                if (direction[i] == 0.0)
+                    continue;
+                double t0 = lo / direction[i], t1 = hi / direction[i];
+                tMin = Math.Max(tMin, Math.Min(t0, t1));
+                tMax = Math.Min(tMax, Math.Max(t0, t1));
+            }
+            return tMin > tMax ? new Range_dg(1e100, -1e100) : new Range_dg(tMin, tMax);
+        }
+
+        /// <summary>
+        /// Distance from point to the axis ranges of a box or a rectangle; nearest gets the point
+        /// of the ranges nearest to it (point itself when inside).
+        /// </summary>
+        internal static double GetNearest(Range_dg[] ranges, double[] point, double[] nearest)
+        {
+            double sum = 0.0;
+            for (int i = 0; i < ranges.Length; i++)
+            {
+                nearest[i] = Math.Max(ranges[i].m_min, Math.Min(ranges[i].m_max, point[i]));
+                sum += (point[i] - nearest[i]) * (point[i] - nearest[i]);
+            }
+            return Math.Sqrt(sum);
         }
     }
 
@@ -537,6 +674,16 @@ namespace DGAdaptor
             Range_dg[] array = m_ranges;
             array[i].m_min = min;
             array[i].m_max = max;
+        }
+
+        public Range_dg GetLineIntersection(Line2D_dg line)
+        {
+            return Range_dg.GetLineParameters(m_ranges, line.m_origin.m_x, line.m_direction.m_x);
+        }
+
+        public double Dist(T2D_dg point, T2D_dg nearest)
+        {
+            return Range_dg.GetNearest(m_ranges, point.m_x, nearest.m_x);
         }
     }
 
@@ -624,6 +771,50 @@ namespace DGAdaptor
             Range_dg[] array = m_ranges;
             array[i].m_min = min;
             array[i].m_max = max;
+        }
+
+        public Range_dg GetRayIntersection(Line_dg line)
+        {
+            return Range_dg.GetLineParameters(m_ranges, line.m_origin.m_x, line.m_direction.m_v);
+        }
+
+        public double Dist(Point_dg point, Point_dg nearest)
+        {
+            return Range_dg.GetNearest(m_ranges, point.m_x, nearest.m_x);
+        }
+
+        /// <summary>
+        /// Location of the box with respect to the plane (origin, normal) from the signed distances
+        /// of its corners, as in SurfaceVsSurfaceLocation_DG: 0 unknown (empty box or zero normal),
+        /// 2 negative side, 3 negative side touching, 4 crossing, 5 lying in the plane, 6 positive
+        /// side touching, 7 positive side.
+        /// </summary>
+        public int GetLocationWrtPlane(Line_dg plane, double tolerance)
+        {
+            double[] n = plane.m_direction.m_v, o = plane.m_origin.m_x;
+            double len = Math.Sqrt(Vect_dg.Dot(n, n));
+            if (len == 0.0 || m_ranges[0].m_min > m_ranges[0].m_max || m_ranges[1].m_min > m_ranges[1].m_max || m_ranges[2].m_min > m_ranges[2].m_max)
+                return 0;
+            double lo = double.MaxValue, hi = double.MinValue;
+            for (int corner = 0; corner < 8; corner++)
+            {
+                double d = 0.0;
+                for (int i = 0; i < 3; i++)
+                    d += ((((corner >> i) & 1) == 0 ? m_ranges[i].m_min : m_ranges[i].m_max) - o[i]) * n[i] / len;
+                lo = Math.Min(lo, d);
+                hi = Math.Max(hi, d);
+            }
+            if (hi < -tolerance)
+                return 2;
+            if (lo > tolerance)
+                return 7;
+            if (lo >= -tolerance && hi <= tolerance)
+                return 5;
+            if (hi <= tolerance)
+                return 3;
+            if (lo >= -tolerance)
+                return 6;
+            return 4;
         }
     }
 

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IDataContext_DG.
 	/// </summary>
-	class DataContext_DG : UnkDg, IDataContext_dg
+	partial class DataContext_DG : UnkDg, IDataContext_dg
 	{
 		public override IUnk Query(String typeName)
 		{

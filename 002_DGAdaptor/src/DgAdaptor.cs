@@ -82,9 +82,11 @@ namespace DGAdaptor
                 //Free the GC handle.
                 //Free to Garbage Collector on CurObjectChangedDelegate delegate 
                 m_gcHandleCurObjectChanged.Free();
+                m_gcHandleSelection.Free();
 
                 //Free to Garbage Collector on IntIntDelegate delegate 
                 m_gcHandleIntInt.Free();
+                m_gcHandleMisc.Free();
             }
 
             // Keeps this instance reachable until the native calls above return, so it cannot be

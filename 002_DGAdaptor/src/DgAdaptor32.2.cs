@@ -7,7 +7,7 @@ namespace DGAdaptor
     /// name to UnkDg, so the name test is case-sensitive and must match the "_DG" spelling, not the
     /// "_dg" interface type name.
     /// </summary>
-    class SmartLabelManager_DG : UnkDg, ISmartLabelManager_dg
+    partial class SmartLabelManager_DG : UnkDg, ISmartLabelManager_dg
     {
         #region IUnk Members
 
@@ -36,7 +36,7 @@ namespace DGAdaptor
     /// Same Query pattern: only "IDynamicScreenItemManager_DG" returns this, every other name is
     /// forwarded to UnkDg.
     /// </summary>
-    class DynamicScreenItemManager_DG : UnkDg, IDynamicScreenItemManager_dg
+    partial class DynamicScreenItemManager_DG : UnkDg, IDynamicScreenItemManager_dg
     {
         #region IUnk Members
 
@@ -60,7 +60,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IDynamicScreenItem_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class DynamicScreenItem_DG : UnkDg, IDynamicScreenItem_dg
+    partial class DynamicScreenItem_DG : UnkDg, IDynamicScreenItem_dg
     {
         #region IUnk Members
 
@@ -84,7 +84,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IElement_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Element_DG : UnkDg, IElement_dg
+    partial class Element_DG : UnkDg, IElement_dg
     {
         #region IUnk Members
 
@@ -108,7 +108,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ILine2d_DG" returns this; the lowercase "d" is part of the matched name.
     /// </summary>
-    class Line2d_DG : UnkDg, ILine2d_dg
+    partial class Line2d_DG : UnkDg, ILine2d_dg
     {
         #region IUnk Members
 
@@ -132,7 +132,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IEllipse_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Ellipse_DG : UnkDg, IEllipse_dg
+    partial class Ellipse_DG : UnkDg, IEllipse_dg
     {
         #region IUnk Members
 
@@ -156,7 +156,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IEntity2d_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Entity2d_DG : UnkDg, IEntity2d_dg
+    partial class Entity2d_DG : UnkDg, IEntity2d_dg
     {
         #region IUnk Members
 
@@ -180,7 +180,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IMaterial_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Material_DG : UnkDg, IMaterial_dg
+    partial class Material_DG : UnkDg, IMaterial_dg
     {
         #region IUnk Members
 
@@ -204,7 +204,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ISimplex_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Simplex_DG : UnkDg, ISimplex_dg
+    partial class Simplex_DG : UnkDg, ISimplex_dg
     {
         #region IUnk Members
 
@@ -228,7 +228,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IUserData_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class UserData_DG : UnkDg, IUserData_dg
+    partial class UserData_DG : UnkDg, IUserData_dg
     {
         #region IUnk Members
 
@@ -252,7 +252,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IProfiles_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Profiles_DG : UnkDg, IProfiles_dg
+    partial class Profiles_DG : UnkDg, IProfiles_dg
     {
         #region IUnk Members
 
@@ -277,7 +277,7 @@ namespace DGAdaptor
     /// The class is named TwoDEditor but the matched name is "I2DEditor_DG", so callers must query
     /// with the digit form.
     /// </summary>
-    class TwoDEditor_DG : UnkDg, I2DEditor_dg
+    partial class TwoDEditor_DG : UnkDg, I2DEditor_dg
     {
         #region IUnk Members
 
@@ -301,7 +301,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IVertexSegment_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class VertexSegment_DG : UnkDg, IVertexSegment_dg
+    partial class VertexSegment_DG : UnkDg, IVertexSegment_dg
     {
         #region IUnk Members
 
@@ -325,7 +325,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IVirtualView_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class VirtualView_DG : UnkDg, IVirtualView_dg
+    partial class VirtualView_DG : UnkDg, IVirtualView_dg
     {
         #region IUnk Members
 
@@ -350,7 +350,7 @@ namespace DGAdaptor
     /// Only "IWireArrayToSurfaceBuilder_DG" returns this; other names fall through to the base
     /// Query.
     /// </summary>
-    class WireArrayToSurfaceBuilder_DG : UnkDg, IWireArrayToSurfaceBuilder_dg
+    partial class WireArrayToSurfaceBuilder_DG : UnkDg, IWireArrayToSurfaceBuilder_dg
     {
         #region IUnk Members
 
@@ -374,7 +374,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IRectangleColor_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class RectangleColor_DG : UnkDg, IRectangleColor_dg
+    partial class RectangleColor_DG : UnkDg, IRectangleColor_dg
     {
         #region IUnk Members
 
@@ -409,7 +409,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ILighting_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Lighting_DG : UnkDg, ILighting_dg
+    partial class Lighting_DG : UnkDg, ILighting_dg
     {
         #region IUnk Members
 
@@ -433,7 +433,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IObject_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Object_DG : UnkDg, IObject_dg
+    partial class Object_DG : UnkDg, IObject_dg
     {
         #region IUnk Members
 
@@ -458,7 +458,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IGeometricObject_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class GeometricObject_DG : UnkDg, IGeometricObject_dg
+    partial class GeometricObject_DG : UnkDg, IGeometricObject_dg
     {
         #region IUnk Members
 
@@ -482,7 +482,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IPathCollisionDetector_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class PathCollisionDetector_DG : UnkDg, IPathCollisionDetector_dg
+    partial class PathCollisionDetector_DG : UnkDg, IPathCollisionDetector_dg
     {
         #region IUnk Members
 
@@ -506,7 +506,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ISpinEffect_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class SpinEffect_DG : UnkDg, ISpinEffect_dg
+    partial class SpinEffect_DG : UnkDg, ISpinEffect_dg
     {
         #region IUnk Members
 
@@ -530,7 +530,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IFrameArray_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class FrameArray_DG : UnkDg, IFrameArray_dg
+    partial class FrameArray_DG : UnkDg, IFrameArray_dg
     {
         #region IUnk Members
 
@@ -554,7 +554,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IKinematicSet_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class KinematicSet_DG : UnkDg, IKinematicSet_dg
+    partial class KinematicSet_DG : UnkDg, IKinematicSet_dg
     {
         #region IUnk Members
 
@@ -578,7 +578,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IKinematicEntity_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class KinematicEntity_DG : UnkDg, IKinematicEntity_dg
+    partial class KinematicEntity_DG : UnkDg, IKinematicEntity_dg
     {
         #region IUnk Members
 
@@ -602,7 +602,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ILabelGeometry_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class LabelGeometry_DG : UnkDg, ILabelGeometry_dg
+    partial class LabelGeometry_DG : UnkDg, ILabelGeometry_dg
     {
         #region IUnk Members
 
@@ -626,7 +626,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ILabel_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Label_DG : UnkDg, ILabel_dg
+    partial class Label_DG : UnkDg, ILabel_dg
     {
         #region IUnk Members
 
@@ -650,7 +650,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ILineStyle_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class LineStyle_DG : UnkDg, ILineStyle_dg
+    partial class LineStyle_DG : UnkDg, ILineStyle_dg
     {
         #region IUnk Members
 
@@ -674,7 +674,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ILightSource_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class LightSource_DG : UnkDg, ILightSource_dg
+    partial class LightSource_DG : UnkDg, ILightSource_dg
     {
         #region IUnk Members
 
@@ -698,7 +698,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IMesh_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Mesh_DG : UnkDg, IMesh_dg
+    partial class Mesh_DG : UnkDg, IMesh_dg
     {
         #region IUnk Members
 
@@ -722,7 +722,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IMeasurement_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Measurement_DG : UnkDg, IMeasurement_dg
+    partial class Measurement_DG : UnkDg, IMeasurement_dg
     {
         #region IUnk Members
 
@@ -746,7 +746,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IModel2d_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Model2d_DG : UnkDg, IModel2d_dg
+    partial class Model2d_DG : UnkDg, IModel2d_dg
     {
         #region IUnk Members
 
@@ -770,7 +770,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IMapUint64_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class MapUint64_DG : UnkDg, IMapUint64_dg
+    partial class MapUint64_DG : UnkDg, IMapUint64_dg
     {
         #region IUnk Members
 
@@ -794,7 +794,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IMapUnkn_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class MapUnkn_DG : UnkDg, IMapUnkn_dg
+    partial class MapUnkn_DG : UnkDg, IMapUnkn_dg
     {
         #region IUnk Members
 
@@ -818,7 +818,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IPick_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Pick_DG : UnkDg, IPick_dg
+    partial class Pick_DG : UnkDg, IPick_dg
     {
         #region IUnk Members
 
@@ -842,7 +842,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IScene_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Scene_DG : UnkDg, IScene_dg
+    partial class Scene_DG : UnkDg, IScene_dg
     {
         #region IUnk Members
 
@@ -867,7 +867,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ISticky_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Sticky_DG : UnkDg, ISticky_dg
+    partial class Sticky_DG : UnkDg, ISticky_dg
     {
         #region IUnk Members
 
@@ -891,7 +891,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ITexture_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Texture_DG : UnkDg, ITexture_dg
+    partial class Texture_DG : UnkDg, ITexture_dg
     {
         #region IUnk Members
 
@@ -912,7 +912,7 @@ namespace DGAdaptor
         }
         #endregion
     }
-    class Geometry_DG : UnkDg, IGeometry_dg
+    partial class Geometry_DG : UnkDg, IGeometry_dg
     {
         #region IUnk Members
 
@@ -941,7 +941,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IMeshAlgor_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class MeshAlgor_DG : UnkDg, IMeshAlgor_dg
+    partial class MeshAlgor_DG : UnkDg, IMeshAlgor_dg
     {
         #region IUnk Members
 
@@ -965,7 +965,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IMeshGeometry_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class MeshGeometry_DG : UnkDg, IMeshGeometry_dg
+    partial class MeshGeometry_DG : UnkDg, IMeshGeometry_dg
     {
         #region IUnk Members
 
@@ -990,7 +990,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IPointCloud_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class PointCloud_DG : UnkDg, IPointCloud_dg
+    partial class PointCloud_DG : UnkDg, IPointCloud_dg
     {
         #region IUnk Members
 
@@ -1015,7 +1015,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IObjectOriented_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class ObjectOriented_DG : UnkDg, IObjectOriented_dg
+    partial class ObjectOriented_DG : UnkDg, IObjectOriented_dg
     {
         #region IUnk Members
 
@@ -1040,7 +1040,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IMetrics_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Metrics_DG : UnkDg, IMetrics_dg
+    partial class Metrics_DG : UnkDg, IMetrics_dg
     {
         #region IUnk Members
 
@@ -1064,7 +1064,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IMeshPoint_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class MeshPoint_DG : UnkDg, IMeshPoint_dg
+    partial class MeshPoint_DG : UnkDg, IMeshPoint_dg
     {
         #region IUnk Members
 
@@ -1088,7 +1088,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IPointSetGeometry_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class PointSetGeometry_DG : UnkDg, IPointSetGeometry_dg
+    partial class PointSetGeometry_DG : UnkDg, IPointSetGeometry_dg
     {
         #region IUnk Members
 
@@ -1112,7 +1112,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IPolygon3D_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Polygon3D_DG : UnkDg, IPolygon3D_dg
+    partial class Polygon3D_DG : UnkDg, IPolygon3D_dg
     {
         #region IUnk Members
 
@@ -1137,7 +1137,7 @@ namespace DGAdaptor
     /// Only "IRectangularTrimmedSurface_DG" returns this; other names fall through to the base
     /// Query.
     /// </summary>
-    class RectangularTrimmedSurface_DG : UnkDg, IRectangularTrimmedSurface_dg
+    partial class RectangularTrimmedSurface_DG : UnkDg, IRectangularTrimmedSurface_dg
     {
         #region IUnk Members
 
@@ -1161,7 +1161,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ISegmentStripGeometry_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class SegmentStripGeometry_DG : UnkDg, ISegmentStripGeometry_dg
+    partial class SegmentStripGeometry_DG : UnkDg, ISegmentStripGeometry_dg
     {
         #region IUnk Members
 
@@ -1185,7 +1185,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ISelection_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Selection_DG : UnkDg, ISelection_dg
+    partial class Selection_DG : UnkDg, ISelection_dg
     {
         #region IUnk Members
 
@@ -1210,7 +1210,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IStdShape_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class StdShape_DG : UnkDg, IStdShape_dg
+    partial class StdShape_DG : UnkDg, IStdShape_dg
     {
         #region IUnk Members
 
@@ -1234,7 +1234,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IStdShapeRef_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class StdShapeRef_DG : UnkDg, IStdShapeRef_dg
+    partial class StdShapeRef_DG : UnkDg, IStdShapeRef_dg
     {
         #region IUnk Members
 
@@ -1259,7 +1259,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IStripTopol_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class StripTopol_DG : UnkDg, IStripTopol_dg
+    partial class StripTopol_DG : UnkDg, IStripTopol_dg
     {
         #region IUnk Members
 
@@ -1283,7 +1283,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ISurfaceOfRevolution_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class SurfaceOfRevolution_DG : UnkDg, ISurfaceOfRevolution_dg
+    partial class SurfaceOfRevolution_DG : UnkDg, ISurfaceOfRevolution_dg
     {
         #region IUnk Members
 
@@ -1307,7 +1307,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ISTLDataContext_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class STLDataContext_DG : UnkDg, ISTLDataContext_dg
+    partial class STLDataContext_DG : UnkDg, ISTLDataContext_dg
     {
         #region IUnk Members
 
@@ -1331,7 +1331,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IError_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Error_DG : UnkDg, IError_dg
+    partial class Error_DG : UnkDg, IError_dg
     {
         #region IUnk Members
 
@@ -1355,7 +1355,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IViewPoint_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class ViewPoint_DG : UnkDg, IViewPoint_dg
+    partial class ViewPoint_DG : UnkDg, IViewPoint_dg
     {
         #region IUnk Members
 
@@ -1380,7 +1380,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IEuclideanShortestPath_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class EuclideanShortestPath_DG : UnkDg, IEuclideanShortestPath_dg
+    partial class EuclideanShortestPath_DG : UnkDg, IEuclideanShortestPath_dg
     {
         #region IUnk Members
 
@@ -1404,7 +1404,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IViewPointArray_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class ViewPointArray_DG : UnkDg, IViewPointArray_dg
+    partial class ViewPointArray_DG : UnkDg, IViewPointArray_dg
     {
         #region IUnk Members
 
@@ -1428,7 +1428,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "IFont_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class Font_DG : UnkDg, IFont_dg
+    partial class Font_DG : UnkDg, IFont_dg
     {
         #region IUnk Members
 
@@ -1453,7 +1453,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ISurfacePoint_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class SurfacePoint_DG : UnkDg, ISurfacePoint_dg
+    partial class SurfacePoint_DG : UnkDg, ISurfacePoint_dg
     {
         #region IUnk Members
 
@@ -1478,7 +1478,7 @@ namespace DGAdaptor
     /// <summary>
     /// Only "ISurfacePointArray_DG" returns this; other names fall through to the base Query.
     /// </summary>
-    class SurfacePointArray_DG : UnkDg, ISurfacePointArray_dg
+    partial class SurfacePointArray_DG : UnkDg, ISurfacePointArray_dg
     {
         #region IUnk Members
 

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IDiffSurface_DG.
 	/// </summary>
-	class DiffSurface_DG : UnkDg, IDiffSurface_dg
+	partial class DiffSurface_DG : UnkDg, IDiffSurface_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IDraw_DG.
 	/// </summary>
-	class Draw_DG : UnkDg, IDraw_dg
+	partial class Draw_DG : UnkDg, IDraw_dg
 	{
 		public override IUnk Query(String typeName)
 		{

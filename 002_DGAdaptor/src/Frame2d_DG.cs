@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IFrame2d_DG.
 	/// </summary>
-	class Frame2d_DG : UnkDg, IFrame2d_dg
+	partial class Frame2d_DG : UnkDg, IFrame2d_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Reading class of frame coordinates.
 	/// </summary>
-	class Frame_DG : UnkDg, IFrame_dg
+	partial class Frame_DG : UnkDg, IFrame_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

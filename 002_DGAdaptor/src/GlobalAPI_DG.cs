@@ -5,7 +5,7 @@ namespace DGAdaptor
     /// <summary>
     /// Global API reader class.
     /// </summary>
-    class GlobalAPI_DG : UnkDg, IGlobalAPI_dg
+    partial class GlobalAPI_DG : UnkDg, IGlobalAPI_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for ILine_DG.
 	/// </summary>
-	class Line_DG : UnkDg, ILine_dg
+	partial class Line_DG : UnkDg, ILine_dg
 	{
 		public override IUnk Query(String typeName)
 		{

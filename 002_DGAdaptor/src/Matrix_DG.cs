@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// IMatrix_DG wrapper.
 	/// </summary>
-	class Matrix_DG : UnkDg, IMatrix_dg
+	partial class Matrix_DG : UnkDg, IMatrix_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IMove_DG.
 	/// </summary>
-	class Move_DG : UnkDg, IMove_dg
+	partial class Move_DG : UnkDg, IMove_dg
 	{
 		public override IUnk Query(String typeName)
 		{

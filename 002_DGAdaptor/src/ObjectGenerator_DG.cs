@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Object generator. Wrapper for IObjectGenerator_DG*.
 	/// </summary>
-	class ObjectGenerator_DG : UnkDg, IObjectGenerator_dg
+	partial class ObjectGenerator_DG : UnkDg, IObjectGenerator_dg
 	{		
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Reading class for partial Bezier properties.
 	/// </summary>
-	class PartialBezierProps_DG : UnkDg, IPartialBezierProps_dg
+	partial class PartialBezierProps_DG : UnkDg, IPartialBezierProps_dg
     {
         /// <summary>
         /// Query. Makes possible to know object types.

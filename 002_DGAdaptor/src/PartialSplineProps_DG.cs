@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IPartialSplineProps_DG.
 	/// </summary>
-	class PartialSplineProps_DG : UnkDg, IPartialSplineProps_dg
+	partial class PartialSplineProps_DG : UnkDg, IPartialSplineProps_dg
 	{
 		public override IUnk Query(String typeName)
 		{

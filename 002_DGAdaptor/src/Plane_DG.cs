@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IPlane_DG.
 	/// </summary>
-	class Plane_DG : UnkDg, IPlane_dg
+	partial class Plane_DG : UnkDg, IPlane_dg
 	{
 		public override IUnk Query(String typeName)
 		{

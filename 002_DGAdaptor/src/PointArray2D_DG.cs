@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// I2DPointArray_DG wrapper.
 	/// </summary>
-	class PointArray2D_DG : UnkDg, I2DPointArray_dg
+	partial class PointArray2D_DG : UnkDg, I2DPointArray_dg
 	{
 		public override IUnk Query(String typeName)
 		{

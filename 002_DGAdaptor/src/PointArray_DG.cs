@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Point array wrapper.
 	/// </summary>
-	class PointArray_DG : UnkDg, IPointArray_dg
+	partial class PointArray_DG : UnkDg, IPointArray_dg
 	{
 		public override IUnk Query(String typeName)
 		{

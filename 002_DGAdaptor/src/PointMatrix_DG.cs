@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// IPointMatrix_DG wrapper.
 	/// </summary>
-	class PointMatrix_DG : UnkDg, IPointMatrix_dg
+	partial class PointMatrix_DG : UnkDg, IPointMatrix_dg
 	{
 		public override IUnk Query(String typeName)
 		{

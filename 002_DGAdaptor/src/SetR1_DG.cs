@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for ISetR1_DG.
 	/// </summary>
-	class SetR1_DG : UnkDg, ISetR1_dg
+	partial class SetR1_DG : UnkDg, ISetR1_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IShapeArray_DG.
 	/// </summary>
-	class ShapeArray_DG : UnkDg, IShapeArray_dg
+	partial class ShapeArray_DG : UnkDg, IShapeArray_dg
 	{
 		public override IUnk Query(String typeName)
 		{

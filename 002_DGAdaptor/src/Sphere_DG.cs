@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for ISphere_DG.
 	/// </summary>
-	class Sphere_DG : UnkDg, ISphere_dg
+	partial class Sphere_DG : UnkDg, ISphere_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IStrip_DG.
 	/// </summary>
-	class Strip_DG : UnkDg, IStrip_dg
+	partial class Strip_DG : UnkDg, IStrip_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for ITorus_DG.
 	/// </summary>
-	class Torus_DG : UnkDg, ITorus_dg
+	partial class Torus_DG : UnkDg, ITorus_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IUVSurface_DG.
 	/// </summary>
-	class UVSurface_DG : UnkDg, IUVSurface_dg
+	partial class UVSurface_DG : UnkDg, IUVSurface_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -5,7 +5,7 @@ namespace DGAdaptor
 	/// <summary>
 	/// Wrapper for IVertex_DG.
 	/// </summary>
-	class Vertex_DG : UnkDg, IVertex_dg
+	partial class Vertex_DG : UnkDg, IVertex_dg
 	{
 		public override IUnk Query(String typeName)
 		{

@@ -430,6 +430,7 @@ public enum PointVs2dLineLocation_DG : int
   Origin = 5,
   Before = 6,
   After = 7,
+  Last = 5,
 }
 public enum PointVsCurveLocation_DG : int
 {
@@ -445,6 +446,7 @@ public enum PointVsLineLocation_DG : int
   OnLineBefore = 1,
   OnLineAfter = 2,
   OnLine = 3,
+  Coinside = 3,
   Outside = 4,
   OutsideInPlane = 5,
   OutsideNegativeSemiSpace = 6,

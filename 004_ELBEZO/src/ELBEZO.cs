@@ -367,7 +367,7 @@ public partial class ELBEZO : System.Windows.Forms.UserControl
 		}
 		// Only a Model_DG is accepted. Any other implementation makes the cast null and the call
 		// throws. A null model detaches the current one.
-		IUnk idg = (model as Model_DG).A();
+		DGAdaptor.IUnk idg = (model as Model_DG).A();
 		m_adaptor.AttachModel((idg as IModel_dg));
 	}
 
@@ -640,11 +640,11 @@ public partial class ELBEZO : System.Windows.Forms.UserControl
 			// Adaptor interfaces are replaced by their implementation objects; other values pass
 			// through untouched.
 			if (par0 is DGAdaptor.IUnk)
-				args.param0 = Unk.GetImplementation(par0 as IUnk);
+				args.param0 = Unk.GetImplementation(par0 as DGAdaptor.IUnk);
 			else
 				args.param0 = par0;
 			if (par1 is DGAdaptor.IUnk)
-				args.param1 = Unk.GetImplementation(par1 as IUnk);
+				args.param1 = Unk.GetImplementation(par1 as DGAdaptor.IUnk);
 			else
 				args.param1 = par1;
 			m_elbezo.FireDgkMisc(args);

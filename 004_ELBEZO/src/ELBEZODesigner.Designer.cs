@@ -17,6 +17,10 @@ namespace ELBEZO
 			{
 				components.Dispose();
 			}
+			if (disposing && (m_adaptor != null))
+			{
+				m_adaptor.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

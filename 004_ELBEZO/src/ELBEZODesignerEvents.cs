@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using DGAdaptor;
 
 namespace ELBEZO
 {
@@ -74,8 +75,8 @@ namespace ELBEZO
 			showGlobalFrame.Checked = m_bShowGlobalAxesDesign;
 			renderSurface.Checked = m_bRenderSolidDesign;
 			renderWireFrame.Checked = !m_bRenderSolidDesign;
-			showNormals.Checked = m_adaptor.Is(DgAdaptor.EBool.Normals);
-			measurementsStyleTransient.Checked = m_adaptor.Is(DgAdaptor.EBool.MeasurementTransient);
+			showNormals.Checked = m_adaptor.Is(DgAdaptor.EBool.eShowNormals);
+			measurementsStyleTransient.Checked = m_adaptor.Is(DgAdaptor.EBool.eMeasurementStypeTransient);
 			// Persistent is always shown as the opposite of transient.
 			measurementsStylePersistent.Checked = !measurementsStyleTransient.Checked;
 		}
@@ -83,7 +84,7 @@ namespace ELBEZO
 		private void OnMenuOpening(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			// Disable if a model is not attached
-			if (!m_adaptor.Is(DgAdaptor.EBool.ModelAttached))
+			if (!m_adaptor.Is(DgAdaptor.EBool.eIsMenuState))
 				e.Cancel = true;
 		}
 	}

@@ -138,13 +138,13 @@ namespace ELBEZO
         public void ToLocal(IFrame_DG frame)
         {
             // The frame must be a Frame_DG; any other implementation throws at A().
-            Idg.ToLocal((frame as ELBEZO.Frame_DG).A() as DGAdaptor.IFrame_dg);
+            Idg.ToLocal((frame as Frame_DG).A() as DGAdaptor.IFrame_dg);
 
         }
 
         public void ToGlobal(IFrame_DG frame)
         {
-            Idg.ToGlobal((frame as ELBEZO.Frame_DG).A() as DGAdaptor.IFrame_dg);
+            Idg.ToGlobal((frame as Frame_DG).A() as DGAdaptor.IFrame_dg);
         }
 
         public void EnableShading(bool enable)

@@ -70,7 +70,7 @@ namespace ELBEZO
 
         public void Copy(IModel2d_DG model)
         {
-            this.Idg.Copy((model as ELBEZO.Model2d_DG).A() as DGAdaptor.IModel2d_dg);
+            this.Idg.Copy((model as Model2d_DG).A() as DGAdaptor.IModel2d_dg);
         }
 
         public IModel2d_DG Clone()

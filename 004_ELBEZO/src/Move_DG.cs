@@ -33,7 +33,7 @@ namespace ELBEZO
         public ICurve_DG OriginPath
         {
             get { return new Curve_DG(this.Idg.GetOriginPath()); }
-            set { this.Idg.SetOriginPath((value as ELBEZO.Curve_DG).A() as DGAdaptor.ICurve_dg); }
+            set { this.Idg.SetOriginPath((value as Curve_DG).A() as DGAdaptor.ICurve_dg); }
         }
 
         public ICurve_DG GetAxisPath(int axis)
@@ -46,7 +46,7 @@ namespace ELBEZO
         /// </summary>
         public void SetAxisPath(int axis, ICurve_DG curve)
         {
-            this.Idg.SetAxisPath(axis, (curve as ELBEZO.Curve_DG).A() as DGAdaptor.ICurve_dg);
+            this.Idg.SetAxisPath(axis, (curve as Curve_DG).A() as DGAdaptor.ICurve_dg);
         }
 
         /// <summary>
