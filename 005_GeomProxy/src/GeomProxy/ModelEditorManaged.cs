@@ -50,8 +50,12 @@ namespace GeomProxy
                 }
             }
         }
-        public void SelectionChanged(SceneItemManaged itemManaged)
+        public unsafe void SelectionChanged(SceneItemManaged itemManaged)
         {
+            if (!IsEmpty())
+            {
+                Module1.EditorSelectionChanged(m_pModelEditor, itemManaged == null ? null : itemManaged.GetSceneItem());
+            }
         }
         public void UpdateViews()
         {

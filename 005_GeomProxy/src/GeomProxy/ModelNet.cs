@@ -7,7 +7,7 @@ namespace GeomProxy
     /// <summary>
     /// Wraps a native model pointer without owning it.
     /// </summary>
-    public class ModelNet : IDisposable
+    public partial class ModelNet : IDisposable
     {
         unsafe public DG.Model* m_pModel;
         public unsafe ModelNet()

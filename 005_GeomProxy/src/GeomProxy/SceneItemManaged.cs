@@ -6,7 +6,7 @@ namespace GeomProxy
     /// <summary>
     /// Wraps a native scene item pointer without owning it; disposing never frees the native item.
     /// </summary>
-    public class SceneItemManaged : IDisposable
+    public partial class SceneItemManaged : IDisposable
     {
         /// <summary>
         /// May be null; a null pointer is what makes the item empty.

@@ -4,7 +4,7 @@ using std;
 
 namespace GeomProxy
 {
-    public class StdShapeBuilderManaged : IDisposable
+    public partial class StdShapeBuilderManaged : IDisposable
     {
         private ModelNet m_model;
 
@@ -217,6 +217,10 @@ namespace GeomProxy
 
         private unsafe void SetGeomResolution(DG.Entity* pEntity, int resolution)
         {
+            if (pEntity != null)
+            {
+                Module1.SetGeomResolution(pEntity, resolution);
+            }
         }
         /// <summary>
         /// Default section resolution shared by all surfaces of revolution.

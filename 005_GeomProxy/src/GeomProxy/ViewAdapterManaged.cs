@@ -7,7 +7,7 @@ namespace GeomProxy
     /// <summary>
     /// Wraps a native view pointer passed in as an int handle.
     /// </summary>
-    public class ViewAdapterManaged : IDisposable
+    public partial class ViewAdapterManaged : IDisposable
     {
         unsafe private DG.View* m_pView;
         /// <summary>
