@@ -1369,7 +1369,7 @@ namespace Edit
             {
                 return;
             }
-			if(m_SelectedItem == thisItem)
+			if(((SceneItemManaged)m_SelectedItem).IsEqualTo(thisItem))
 			{
 				return;
 			}

@@ -200,6 +200,7 @@ namespace Edit
     {
       SetCurrentVisibleSettingsPanelId();
       UpdateSettingPanelsVisibility();
+      EnableInitialLocationControls();
       SetDefaultObjectName();
     }
 
