@@ -130,6 +130,12 @@ namespace DGKernel
             }
         }
 
+        public static bool IsNotifyClient(int model, int client)
+        {
+            KModel m = GetModel(model);
+            return m != null && m.Clients.ContainsKey(client);
+        }
+
         public static void UnregisterNotifyClient(int model, int client)
         {
             GetModel(model)?.Clients.Remove(client);
