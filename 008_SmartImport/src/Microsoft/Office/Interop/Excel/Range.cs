@@ -12,7 +12,7 @@ namespace Microsoft.Office.Interop.Excel {
     [TypeIdentifier()]
     [Guid("00020846-0000-0000-C000-000000000046")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface Range : System.Collections.IEnumerable {
+    public partial interface Range : System.Collections.IEnumerable {
         
         [DispId(238)]
         Range Cells {
@@ -43,7 +43,7 @@ namespace Microsoft.Office.Interop.Excel {
         /// </summary>
         [IndexerName("_Default")]
         [DispId(0)]
-        object this[[In()] [Optional()] [MarshalAs(UnmanagedType.Struct)] object RowIndex, [In()] [Optional()] [MarshalAs(UnmanagedType.Struct)] object ColumnIndex] {
+        dynamic this[[In()] [Optional()] [MarshalAs(UnmanagedType.Struct)] object RowIndex, [In()] [Optional()] [MarshalAs(UnmanagedType.Struct)] object ColumnIndex] {
             [return: MarshalAs(UnmanagedType.Struct)]
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             [DispId(0)]

@@ -22,7 +22,7 @@ namespace Microsoft.Office.Interop.Excel {
         
         [IndexerName("_Default")]
         [DispId(0)]
-        object this[[In()] [MarshalAs(UnmanagedType.Struct)] object Index] {
+        dynamic this[[In()] [MarshalAs(UnmanagedType.Struct)] object Index] {
             [return: MarshalAs(UnmanagedType.IDispatch)]
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             [DispId(0)]
