@@ -13,7 +13,7 @@ internal static unsafe class Module1
     class Window
     {
         public bool solid = true, axes, normals, transient;
-        public int back = 0xFFFFFF, viewType, model, view;
+        public int back = 0xFFFFFF, viewType, model, view, client;
         public string path = "";
         public IntIntDelegate intInt;
     }
@@ -78,11 +78,16 @@ internal static unsafe class Module1
     public static bool uf(void* b) => false;
     public static bool ug(void* b, string path) => false;
 
-    // Model Explorer: opens the Edit plug-in's explorer on the window's model and view, as the kernel does.
+    // Model Explorer: opens the Edit plug-in's explorer on the window's model and view, as the kernel does,
+    // with the explorer's OnEvent registered as a notify client of the model.
     public static void tr(void* b)
     {
         Window w = W(b);
-        Type.GetType("Edit.Explorer, Edit")?.GetMethod("Display").Invoke(null, new object[] { new IntPtr(w.model), new IntPtr(w.view), 0, IntPtr.Zero });
+        Type explorer = Type.GetType("Edit.Explorer, Edit");
+        if (explorer == null) return;
+        if (w.model != 0 && !Store.IsNotifyClient(w.model, w.client))
+            w.client = Store.RegisterNotifyClient(w.model, (Action<int, int>)Delegate.CreateDelegate(typeof(Action<int, int>), explorer.GetMethod("OnEvent")));
+        explorer.GetMethod("Display").Invoke(null, new object[] { new IntPtr(w.model), new IntPtr(w.view), 0, new IntPtr(w.model != 0 ? w.client : 0) });
     }
 
     // Overlay editor: New Overlay enters the edge editor, its Exit command leaves it; all its commands are enabled.

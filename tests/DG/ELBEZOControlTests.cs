@@ -1,0 +1,92 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ELBEZO;
+using Xunit;
+
+namespace Tests.DG
+{
+    public class ELBEZOControlTests
+    {
+        static readonly string ModelPath = Path.Combine(Path.GetTempPath(), "Ship.mdg");
+
+        // The control on a shown form, as a host embeds it.
+        static ELBEZO.ELBEZO Shown(Form form, string modelPath)
+        {
+            var control = new ELBEZO.ELBEZO { ModelPath = modelPath };
+            form.Controls.Add(control);
+            form.Show();
+            return control;
+        }
+
+        static ToolStripMenuItem Item(ELBEZO.ELBEZO c, string name) => Find(c.ContextMenuStrip.Items, name);
+
+        static ToolStripMenuItem Find(ToolStripItemCollection items, string name) =>
+            items.OfType<ToolStripMenuItem>().Select(i => i.Name == name ? i : Find(i.DropDownItems, name)).FirstOrDefault(i => i != null);
+
+        [Fact]
+        public void Embedded_with_a_model_path_the_control_shows_that_model_and_opens_its_menu()
+        {
+            using (var form = new Form())
+            using (var empty = new Form())
+            {
+                var c = Shown(form, ModelPath);
+                Assert.Equal(ModelPath, c.ModelPath);
+                c.ContextMenuStrip.Show(c, new Point(10, 10));
+                Assert.True(c.ContextMenuStrip.Visible);
+                c.ContextMenuStrip.Close();
+
+                // Without a model the menu does not open.
+                var e = Shown(empty, "");
+                e.ContextMenuStrip.Show(e, new Point(10, 10));
+                Assert.False(e.ContextMenuStrip.Visible);
+            }
+        }
+
+        [Fact]
+        public void Render_options_set_by_the_host_or_the_menu_read_back()
+        {
+            using (var form = new Form())
+            {
+                var c = Shown(form, ModelPath);
+                c.RenderSolid = false;
+                c.ShowGlobalAxes = true;
+                c.ModelPath = ModelPath + ".2";
+                Assert.False(c.RenderSolid);
+                Assert.True(c.ShowGlobalAxes);
+                Assert.Equal(ModelPath + ".2", c.ModelPath);
+
+                Item(c, "renderSurface").PerformClick();
+                Assert.True(c.RenderSolid);
+                Assert.False(Item(c, "renderWireFrame").Checked);
+                Item(c, "showGlobalFrame").PerformClick();
+                Assert.False(c.ShowGlobalAxes);
+            }
+        }
+
+        [Fact]
+        public void A_menu_command_raises_MenuEvent_and_a_cancel_stops_it()
+        {
+            using (var form = new Form())
+            {
+                var c = Shown(form, ModelPath);
+                MenuCommand? raised = null;
+                bool cancel = true;
+                c.MenuEvent += (s, e) => { raised = e.Command; e.Cancel = cancel; };
+
+                // Cancelled, New Overlay leaves the standard menu.
+                Item(c, "editNewOverlay").PerformClick();
+                Assert.Equal(MenuCommand.editNewOverlay, raised);
+                Assert.Empty(c.ContextMenuStrip.Items.Find("miNewStrip", false));
+
+                // Let through, it opens the overlay editor's menu, whose Exit brings the standard one back.
+                cancel = false;
+                Item(c, "editNewOverlay").PerformClick();
+                Assert.Equal("miNewStrip", c.ContextMenuStrip.Items[0].Name);
+                Item(c, "miExit").PerformClick();
+                Assert.Equal("renderSurface", c.ContextMenuStrip.Items[0].Name);
+            }
+        }
+    }
+}
