@@ -77,6 +77,7 @@ public class ShipCodeCalculator
     char[] splits="/*-+".ToCharArray();
 		int Posit=1000;
 
+		m_sEndString = null;
 		sSQL1="UPDATE ITEM SET " + CCol + " = convert(nvarchar,convert(decimal(18," + m_iDec + "),round(";
 
         if (CalcString.StartsWith("=")) CalcString = CalcString.Remove(0, 1);
@@ -104,7 +105,7 @@ public class ShipCodeCalculator
                 }
 				sSQL1 = sSQL1 + sSQL2;
 			}
-			sSQL1 = sSQL1 + m_sEndString + " and ITEM.ProjectID='" + QuoteText(m_sProName) + "' and CODE.ProjectID='" + QuoteText(m_sProName) + "'";
+			sSQL1 = sSQL1 + m_sEndString + " and ITEM.ProjectID='" + QuoteText(m_sProName) + "'";
 			return sSQL1;
 		}
 
@@ -121,7 +122,7 @@ public class ShipCodeCalculator
 				ps1="CODE." + ps.Substring(ip+2);
                 string CCol = ps.Substring(1, ip - 1);
                 m_sEndString = m_sRound + "," + m_iDec + ")) FROM  ITEM, CODE WHERE (ITEM." + CCol +
-                    " = CODE.CodeID AND (CODE.CodeType LIKE N'" + CCol + "') AND ITEM.ProjectID = '" + QuoteText(m_sProName) + "')";
+                    " = CODE.CodeID AND (CODE.CodeType LIKE N'" + CCol + "') AND ITEM.ProjectID = '" + QuoteText(m_sProName) + "' AND CODE.ProjectID = '" + QuoteText(m_sProName) + "')";
             }
 			else
 			{
