@@ -22,7 +22,7 @@ namespace WindowsFormsApp1
             sServer = args[0];
             sDbName = args[1];
 
-            string[] items = new ShipWeightService().RunItemQuery("SELECT DISTINCT WgtGrp FROM dbo.ITEM").ToArray();
+            string[] items = new ShipWeightService().RunItemQuery("SELECT DISTINCT Description FROM dbo.ITEM").ToArray();
             var control = new ManualItemOrderingControl { Dock = DockStyle.Fill, UnsortedItems = items, Items = items };
             var form = new Form { Text = "Manual item ordering" };
             form.Controls.Add(control);
