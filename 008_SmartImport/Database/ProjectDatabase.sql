@@ -1,5 +1,6 @@
 -- The project database (SW00_ProjectDB): items, the playground copy of items, code types, codes,
--- projects and report revisions. Plain T-SQL, run into an empty database.
+-- projects, report revisions, project variables, user rights and import settings. Plain T-SQL, run
+-- into an empty database.
 
 CREATE TABLE [dbo].[SHIP] (
     [ProjectID] nvarchar(50) NOT NULL,
@@ -311,5 +312,36 @@ CREATE TABLE [dbo].[ReportRevision] (
     [MadeBy] nvarchar(50) NULL,
     [Controller] nvarchar(50) NULL,
     [Approved] nvarchar(50) NULL
+)
+GO
+
+-- Project variables (units, decimals, field titles, frame spacing...) as ShipWeightDatabase reads them.
+CREATE TABLE [dbo].[VARIABLE] (
+    [ProjectID] nvarchar(50) NOT NULL,
+    [Variable] nvarchar(50) NOT NULL,
+    [Value] nvarchar(255) NULL,
+    CONSTRAINT [PK_VARIABLE] PRIMARY KEY ([ProjectID], [Variable])
+)
+GO
+
+-- What each user may do in the import tool.
+CREATE TABLE [dbo].[USERRIGHTS] (
+    [UserID] nvarchar(50) NOT NULL PRIMARY KEY,
+    [AllowImport] bit NOT NULL,
+    [AllowImportToPlayGround] bit NOT NULL,
+    [AllowExport] bit NOT NULL,
+    [AllowDeleteProjectAndLog] bit NOT NULL,
+    [AllowDeletePlayGround] bit NOT NULL,
+    [SysAdmin] bit NOT NULL
+)
+GO
+
+-- Import settings a project keeps for every user, by profile.
+CREATE TABLE [dbo].[IMPORTSETTINGS] (
+    [ProjectID] nvarchar(50) NOT NULL,
+    [Profile] nvarchar(50) NOT NULL,
+    [Setting] nvarchar(50) NOT NULL,
+    [Value] nvarchar(255) NULL,
+    CONSTRAINT [PK_IMPORTSETTINGS] PRIMARY KEY ([ProjectID], [Profile], [Setting])
 )
 GO

@@ -1,5 +1,6 @@
 -- The system database (SWSystem): the weight groups (POST) of each weight system and the SFI
--- numbers that map to them. Plain T-SQL, run into an empty database.
+-- numbers that map to them, and the system of each project database prefix. Plain T-SQL, run into
+-- an empty database.
 
 CREATE TABLE [dbo].[POST] (
     [sPostID] nvarchar(50) NOT NULL,
@@ -15,5 +16,12 @@ CREATE TABLE [dbo].[SFI_POST] (
     [sSFINo] nvarchar(50) NOT NULL,
     [sPostID] nvarchar(50) NOT NULL,
     [SystemID] nvarchar(50) NULL
+)
+GO
+
+-- The weight system of each project database prefix (SW00_...).
+CREATE TABLE [dbo].[SYSTEMS] (
+    [sDbPrefix] nvarchar(10) NOT NULL PRIMARY KEY,
+    [SystemID] nvarchar(50) NOT NULL
 )
 GO

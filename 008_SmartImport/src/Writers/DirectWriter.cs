@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using SmartImport.Forms;
@@ -7,9 +8,9 @@ namespace SmartImport.Writers
 {
     /// <summary>
     /// Writes each batch of the import straight to the project table, one transaction a batch:
-    /// inserts, updates and, with the last batch, the deletes the reader found. When logging, the
-    /// inserted and updated records are added to the same table of the log database in a
-    /// transaction of their own.
+    /// inserts, updates and, with the last batch, the deletes the reader found. When logging, each
+    /// change is added to the same table of the log database, in a transaction of its own, with
+    /// its kind (Insert, Update, Delete), time and user.
     /// </summary>
     public class DirectWriter : DatabaseWriter
     {
@@ -50,7 +51,7 @@ namespace SmartImport.Writers
                         if (Util.AbortImport) break;
                         BuildInsertCommandWithParameters(rec, ref cmd);
                         cmd.ExecuteNonQuery();
-                        if (logging) WriteLogRecord(rec, ref logCmd);
+                        if (logging) WriteLogRecord(rec, "Insert", ref logCmd);
                         inserted++;
                         GUIOutput.PerformStep(form.batchBar);
                     }
@@ -59,11 +60,11 @@ namespace SmartImport.Writers
                         if (Util.AbortImport) break;
                         BuildUpdateCommandWithParameters(rec, ref cmd);
                         cmd.ExecuteNonQuery();
-                        if (logging) WriteLogRecord(rec, ref logCmd);
+                        if (logging) WriteLogRecord(rec, "Update", ref logCmd);
                         updated++;
                         GUIOutput.PerformStep(form.batchBar);
                     }
-                    int deleted = delTemp && !Util.AbortImport ? DeleteItems(cmd) : 0;
+                    int deleted = delTemp && !Util.AbortImport ? DeleteItems(cmd, logCmd) : 0;
 
                     Application.DoEvents();
                     if (Util.AbortImport)
@@ -104,27 +105,46 @@ namespace SmartImport.Writers
 
         /// <summary>
         /// Deletes the items the reader lists: Fulcrum items by their GUID, ShipConstructor items by
-        /// their ItemNo.
+        /// their ItemNo. With a log command each deleted item is logged.
         /// </summary>
-        private int DeleteItems(SqlCommand cmd)
+        private int DeleteItems(SqlCommand cmd, SqlCommand logCmd)
         {
             string keyField = form.rbFulcrumXML.Checked && Util.GUIDField != "" ? Util.GUIDField : "ItemNo";
+            string condition = " FROM " + DB_table + " WHERE ProjectID = @ProjectID AND [" + keyField + "] = @Key";
             int deleted = 0;
             foreach (string key in dataReader.DeleteItems)
             {
-                cmd.CommandText = "DELETE FROM " + DB_table + " WHERE ProjectID = @ProjectID AND [" + keyField + "] = @Key";
                 cmd.Parameters.Clear();
                 cmd.Parameters.AddWithValue("@ProjectID", ImportForm.sProName ?? string.Empty);
                 cmd.Parameters.AddWithValue("@Key", key ?? string.Empty);
+                List<SWRecord> items = new List<SWRecord>();
+                if (logCmd != null)
+                {
+                    cmd.CommandText = "SELECT ProjectID, WgtGrp, ItemNo" + condition;
+                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    {
+                        while (reader.Read())
+                            items.Add(new SWRecord { { "ProjectID", reader[0] }, { "WgtGrp", reader[1] }, { "ItemNo", reader[2] } });
+                    }
+                }
+                cmd.CommandText = "DELETE" + condition;
                 deleted += cmd.ExecuteNonQuery();
+                foreach (SWRecord item in items)
+                    WriteLogRecord(item, "Delete", ref logCmd);
             }
             dataReader.DeleteItems.Clear();
             return deleted;
         }
 
-        private void WriteLogRecord(SWRecord rec, ref SqlCommand logCmd)
+        private void WriteLogRecord(SWRecord rec, string change, ref SqlCommand logCmd)
         {
-            BuildInsertCommandWithParameters(rec, ref logCmd);
+            SWRecord logRec = new SWRecord();
+            foreach (System.Collections.DictionaryEntry field in rec)
+                logRec[field.Key] = field.Value;
+            logRec["Changes"] = change;
+            logRec["ChangeDate"] = DateTime.Now;
+            logRec["ChangeUser"] = form.sUser;
+            BuildInsertCommandWithParameters(logRec, ref logCmd);
             logCmd.ExecuteNonQuery();
         }
     }
