@@ -65,7 +65,7 @@ namespace SqlServerStandIn
             Functions.Register(conn, dataDir);
             Run("CREATE TEMP VIEW INFORMATION_SCHEMA_COLUMNS AS SELECT '" + database.Replace("'", "''") + "' AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, " +
                 "m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.cid + 1 AS ORDINAL_POSITION, CASE WHEN p.\"notnull\" THEN 'NO' ELSE 'YES' END AS IS_NULLABLE, " +
-                "lower(CASE WHEN instr(p.type, '(') > 0 THEN substr(p.type, 1, instr(p.type, '(') - 1) ELSE p.type END) AS DATA_TYPE " +
+                "replace(trim(lower(CASE WHEN instr(p.type, '(') > 0 THEN substr(p.type, 1, instr(p.type, '(') - 1) ELSE p.type END)), '_real', '') AS DATA_TYPE " +
                 "FROM main.sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table' AND m.name NOT LIKE 'sqlite%'");
         }
 
@@ -288,6 +288,8 @@ namespace SqlServerStandIn
                               " WHEN NEW." + Token.Quote(col) + " IS NULL BEGIN UPDATE " + Token.Quote(table) + " SET " + Token.Quote(col) +
                               " = NEW.rowid WHERE rowid = NEW.rowid; END");
                 }
+                // decimals get REAL affinity, so 500 stays 500.0 and 500/1000 is 0.5 as on the server
+                if (type == "decimal" || type == "numeric" || type == "money") def[1].Text = type + "_real";
                 string sql = TSql.Emit(def, 0, def.Count, this);
                 if (CharTypes.Contains(type)) sql += " COLLATE NOCASE";
                 if (DateTypes.Contains(type)) dateCols.Add(col);

@@ -30,7 +30,7 @@ namespace SqlServerStandIn
             if (string.IsNullOrWhiteSpace(decl)) return null;
             string d = decl.Trim().ToLowerInvariant();
             int p = d.IndexOf('(');
-            string name = (p < 0 ? d : d.Substring(0, p)).Trim();
+            string name = (p < 0 ? d : d.Substring(0, p)).Trim().Replace("_real", "");
             var args = new List<int>();
             if (p >= 0)
                 foreach (string a in d.Substring(p + 1).TrimEnd(')').Split(','))
