@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace SmartImport.Importer
 {
     /// <summary>
-    /// Shows the progress of the dry run of an import, then its summary and the rows whose weight
-    /// group is invalid, and asks whether the import goes on.
+    /// Follows the dry run of an import, then shows its summary and the rows whose weight group is
+    /// invalid, and asks whether the import goes on.
     /// </summary>
     public class PreviewForm : Form
     {
@@ -39,10 +39,8 @@ namespace SmartImport.Importer
 
             importButton.Text = "Import";
             importButton.DialogResult = DialogResult.OK;
-            importButton.Enabled = false;
             cancelButton.Text = "Cancel";
             cancelButton.DialogResult = DialogResult.Cancel;
-            cancelButton.Enabled = false;
             FlowLayoutPanel buttons = new FlowLayoutPanel() { Dock = DockStyle.Bottom, Height = 35, FlowDirection = FlowDirection.RightToLeft };
             buttons.Controls.Add(cancelButton);
             buttons.Controls.Add(importButton);
@@ -60,14 +58,11 @@ namespace SmartImport.Importer
             previewBar.Minimum = 0;
             previewBar.Maximum = max;
             previewBar.Value = 0;
-            Show();
-            Refresh();
         }
 
         public void AdvancePreviewBar()
         {
             previewBar.PerformStep();
-            previewBar.Update();
         }
 
         public void FillPreviewBar()
@@ -89,8 +84,6 @@ namespace SmartImport.Importer
             messageTextBox.Text = message;
             foreach (string m in messages)
                 messageTextBox.AppendText(Environment.NewLine + m);
-            importButton.Enabled = cancelButton.Enabled = true;
-            Hide();
             return ShowDialog() == DialogResult.OK;
         }
     }
