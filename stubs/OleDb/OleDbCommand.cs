@@ -5,7 +5,7 @@ using System.Text;
 
 namespace System.Data.OleDb
 {
-    public class OleDbCommand : IDisposable
+    internal class OleDbCommand : IDisposable
     {
         public OleDbCommand() { }
 

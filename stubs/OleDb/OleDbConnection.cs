@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 
 namespace System.Data.OleDb
 {
-    public class OleDbConnection : IDisposable
+    internal class OleDbConnection : IDisposable
     {
         internal SqlConnection Sql;     // SQL Server providers
         internal string AccessFile;     // Jet / ACE providers

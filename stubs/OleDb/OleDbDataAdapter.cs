@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 
 namespace System.Data.OleDb
 {
-    public class OleDbDataAdapter
+    internal class OleDbDataAdapter
     {
         public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection)
         {

@@ -2,7 +2,7 @@
 // SqlClient's reader or from a table that mdbtools exported.
 namespace System.Data.OleDb
 {
-    public class OleDbDataReader
+    internal class OleDbDataReader
     {
         readonly IDataReader reader;
 

@@ -1,7 +1,7 @@
 // Stand-in for System.Data.OleDb (see OleDbConnection.cs): one parameter.
 namespace System.Data.OleDb
 {
-    public class OleDbParameter
+    internal class OleDbParameter
     {
         public string ParameterName { get; set; }
         public object Value { get; set; }

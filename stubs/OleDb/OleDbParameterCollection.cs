@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace System.Data.OleDb
 {
-    public class OleDbParameterCollection
+    internal class OleDbParameterCollection
     {
         readonly List<OleDbParameter> items = new List<OleDbParameter>();
 
