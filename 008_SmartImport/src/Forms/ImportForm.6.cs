@@ -113,8 +113,11 @@ namespace SmartImport.Forms
             // Setting the field raises cbSwfield_SelectedIndexChanged, which fills in its title
             // and type; the line's own values follow.
             linkSWField.Text = mvi[Header.DatabaseField];
-            flLinkColFrom.Text = mvi[Header.Start];
-            flLinkColTo.Text = mvi[Header.ToColumn];
+            if (rbNoDelim.Checked)
+            {
+                flLinkColFrom.Text = mvi[Header.Start];
+                flLinkColTo.Text = mvi[Header.ToColumn];
+            }
             linkFieldTitle.Text = mvi[Header.FieldTitle];
             linkFieldType.Text = mvi[Header.FieldType];
             decimal decimals;
