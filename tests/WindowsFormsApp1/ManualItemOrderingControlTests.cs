@@ -6,14 +6,9 @@ namespace Tests.WindowsFormsApp1
 {
     public class ManualItemOrderingControlTests
     {
-        // The control on a shown form, as the program hosts it, so that its buttons can be clicked.
-        static ManualItemOrderingControl Shown(params string[] items)
+        static ManualItemOrderingControl Ordering(params string[] items)
         {
-            var control = new ManualItemOrderingControl { UnsortedItems = items, Items = items };
-            var form = new Form();
-            form.Controls.Add(control);
-            form.Show();
-            return control;
+            return new ManualItemOrderingControl { UnsortedItems = items, Items = items };
         }
 
         static ListBox List(ManualItemOrderingControl c) => (ListBox)c.Controls["items"];
@@ -27,7 +22,7 @@ namespace Tests.WindowsFormsApp1
         [Fact]
         public void Items_keep_their_ranks_and_new_items_come_after_known_ones()
         {
-            var c = Shown("b", "a");
+            var c = Ordering("b", "a");
             c.Items = new[] { "c", "a", "b" };
             Assert.Equal(new[] { "b", "a", "c" }, c.Items);
         }
@@ -35,7 +30,7 @@ namespace Tests.WindowsFormsApp1
         [Fact]
         public void Up_and_down_move_the_selected_item_and_keep_it_selected()
         {
-            var c = Shown("a", "b", "c");
+            var c = Ordering("a", "b", "c");
             Click(c, "moveUp", 2);
             Assert.Equal(new[] { "a", "c", "b" }, c.Items);
             Assert.Equal(1, List(c).SelectedIndex);
@@ -50,7 +45,7 @@ namespace Tests.WindowsFormsApp1
         [Fact]
         public void Up_on_the_first_and_down_on_the_last_item_change_nothing()
         {
-            var c = Shown("a", "b", "c");
+            var c = Ordering("a", "b", "c");
             Click(c, "moveUp", 0);
             Click(c, "moveDown", 2);
             Assert.Equal(new[] { "a", "b", "c" }, c.Items);
@@ -59,7 +54,7 @@ namespace Tests.WindowsFormsApp1
         [Fact]
         public void Reset_restores_the_unsorted_order()
         {
-            var c = Shown("a", "b", "c");
+            var c = Ordering("a", "b", "c");
             Click(c, "moveDown", 0);
             Click(c, "moveDown", 1);
             Assert.Equal(new[] { "b", "c", "a" }, c.Items);
