@@ -80,7 +80,8 @@ namespace Tests.Edit
                 NewStandardObjectForm dialog = Dialog(s);
                 Scene.Get<TextBox>(dialog, "tbCylinderRadius").Text = "0";
                 bool shown = false;
-                Scene.WhenShown<Form>(box => { shown = true; box.Close(); }, f => !(f is NewStandardObjectForm));
+                // The message box is a form of Windows Forms' own under Mono.
+                Scene.WhenShown<Form>(box => { shown = true; box.Close(); }, f => f.GetType().Assembly == typeof(Form).Assembly && f.GetType() != typeof(Form));
                 Ok(dialog);
                 Assert.True(shown);
                 Assert.True(dialog.Visible);

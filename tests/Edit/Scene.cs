@@ -70,13 +70,21 @@ namespace Tests.Edit
                 Call(Explorer, "ModelTreeView_AfterSelect", Tree, new TreeViewEventArgs(node));
         }
 
-        // Runs action while a modal dialog of type T is open, then lets it go on.
+        // Runs action while a modal dialog of type T, opened on this thread, is shown.
         public static void WhenShown<T>(Action<T> action, Func<T, bool> match = null) where T : Form
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
+                T form;
+                try
+                {
+                    form = Application.OpenForms.OfType<T>().FirstOrDefault(f => !f.InvokeRequired && f.Visible && (match == null || match(f)));
+                }
+                catch (InvalidOperationException)
+                {
+                    return; // forms of other tests' threads opened meanwhile
+                }
                 if (form == null) return;
                 timer.Stop();
                 action(form);
