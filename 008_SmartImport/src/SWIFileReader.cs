@@ -85,7 +85,7 @@ namespace SmartImport
             }
             else if (form.rbExcel.Checked == true)
             {
-                if (file.EndsWith(".xls"))
+                if (file.EndsWith(".xls", StringComparison.OrdinalIgnoreCase))
                 {
                     _reader = new ExcelReader(file, form, DBTable, ferror);
                     GUIOutput.Log("Reading from Excel file (.xls): " + file, true);

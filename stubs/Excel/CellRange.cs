@@ -131,19 +131,22 @@ namespace Microsoft.Office.Interop.Excel
 
         private object Values(bool dates)
         {
+            // Formulas are worked out as Excel does on opening (a file written without Excel holds
+            // no results).
+            IFormulaEvaluator evaluator = _sheet.Workbook.GetCreationHelper().CreateFormulaEvaluator();
             if (_rows == 1 && _columns == 1)
-                return CellValue(Cell(_top, _left), dates);
+                return CellValue(Cell(_top, _left), dates, evaluator);
             object[,] values = (object[,])Array.CreateInstance(typeof(object), new[] { _rows, _columns }, new[] { 1, 1 });
             for (int r = 0; r < _rows; r++)
                 for (int c = 0; c < _columns; c++)
-                    values[r + 1, c + 1] = CellValue(Cell(_top + r, _left + c), dates);
+                    values[r + 1, c + 1] = CellValue(Cell(_top + r, _left + c), dates, evaluator);
             return values;
         }
 
-        private static object CellValue(ICell cell, bool dates)
+        private static object CellValue(ICell cell, bool dates, IFormulaEvaluator evaluator)
         {
             if (cell == null) return null;
-            CellType type = cell.CellType == CellType.Formula ? cell.CachedFormulaResultType : cell.CellType;
+            CellType type = cell.CellType == CellType.Formula ? evaluator.EvaluateFormulaCell(cell) : cell.CellType;
             switch (type)
             {
                 case CellType.Numeric:

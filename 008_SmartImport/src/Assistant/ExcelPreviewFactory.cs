@@ -7,8 +7,7 @@ namespace SmartImport.Assistant
     {
         public static ExcelPreview Instance(string file)
         {
-            // Case-sensitive: ".XLS" and every other extension go to the xlsx reader.
-            if (file.EndsWith(".xls"))
+            if (file.EndsWith(".xls", System.StringComparison.OrdinalIgnoreCase))
             {
                 return new XlsExcelPreview(file);
             }

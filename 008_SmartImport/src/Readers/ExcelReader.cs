@@ -95,9 +95,7 @@ namespace SmartImport.Readers
                     }
                     else
                     {
-                        // The text was upper-cased just before this test, so it is compared with a
-                        // mixed-case literal.
-                        if (s == "AorP")
+                        if (s == "AORP")
                         {
                             NewAssemblyColumnIndex = i;
                         }
@@ -158,9 +156,8 @@ namespace SmartImport.Readers
         }
 
         /// <summary>
-        /// Returns the cells of the current row. The row counts as present only when the work
-        /// breakdown structure option is ticked and some cell is non-empty. Otherwise an empty list
-        /// is returned, and the row index still moves on.
+        /// Returns the cells of the current row. A row with all cells empty gives an empty list, and
+        /// the row index still moves on.
         /// </summary>
         public override List<string> GetNextRow()
         {
@@ -174,11 +171,12 @@ namespace SmartImport.Readers
                 {
                     s = (ar[RowInd, i]?.ToString() ?? "");
                     list.Add(s);
+                    if (s != "")
+                        more = true;
                     // The assembly fields are set only from non-empty cells, so a blank cell keeps
                     // the value from an earlier row.
                     if (s != "" && form.updateWorkBreakdownStructureCheckBox.Checked)
                     {
-                        more = true;
                         if (i == AssemblyDescriptionColumnIndex)
                         {
                             AssemblyDescription = s;
