@@ -2,11 +2,14 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DGKernel;
 using ELBEZO;
 using Xunit;
 
 namespace Tests.DG
 {
+    // In the Explorer's collection: the Model Explorer test opens the one Explorer the tests of Edit use.
+    [Collection("Explorer")]
     public class ELBEZOControlTests
     {
         static readonly string ModelPath = Path.Combine(Path.GetTempPath(), "Ship.mdg");
@@ -86,6 +89,28 @@ namespace Tests.DG
                 Assert.Equal("miNewStrip", c.ContextMenuStrip.Items[0].Name);
                 Item(c, "miExit").PerformClick();
                 Assert.Equal("renderSurface", c.ContextMenuStrip.Items[0].Name);
+            }
+        }
+
+        [Fact]
+        public void Model_Explorer_opens_the_explorer_on_the_control_s_model()
+        {
+            string path = ModelPath + ".explorer";
+            Store.AddEntity(Store.GetModel(Store.OpenModel(path)), null, new KEntity { Name = "Hull", Type = "3DS" });
+            using (var form = new Form())
+            {
+                var c = Shown(form, path);
+                Item(c, "launchModelExplorer").PerformClick();
+                Form explorer = Application.OpenForms.OfType<global::Edit.Explorer>().Single(f => f.Visible);
+                try
+                {
+                    var tree = (TreeView)explorer.Controls.Find("ModelTreeView", true)[0];
+                    Assert.Contains("Hull", tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                }
+                finally
+                {
+                    explorer.Close();
+                }
             }
         }
     }
