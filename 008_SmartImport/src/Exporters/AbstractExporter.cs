@@ -544,7 +544,7 @@ namespace SmartImport.Exporters
         /// </summary>
         /// <param name="delim">Character delimiter.</param>
         /// <returns>Header ready for printing.</returns>
-        protected string MakeHeaders(char delim)
+        protected string MakeHeaders(string delim)
         {
             var headers = "";
             for (var i = 0; i < HeaderTitles.Count; i++)
@@ -553,7 +553,7 @@ namespace SmartImport.Exporters
             }
             // TrimEnd removes every trailing delimiter character, not only the last one added. A
             // final empty header therefore loses its delimiter as well.
-            headers = headers.TrimEnd(delim);
+            headers = headers.TrimEnd(delim.ToCharArray());
             return headers;
         }
 
@@ -597,15 +597,15 @@ namespace SmartImport.Exporters
         /// </summary>		
         /// <param name="oval">Value to format and export</param>
         /// <param name="fieldName">name of field</param>
-        /// <param name="i">Column index in the mapping.</param>
+        /// <param name="i">Column index in the reader.</param>
         /// <returns>Formatted value.</returns>
         protected virtual object ExportFormat(object oval, string fieldName, int i)
         {
-            var fieldMapping = MappingView.Instance(Form)[i];
-            // The multiplier is read from the mapping row at the reader column index i. This
-            // assumes the mapping rows and reader columns are in the same order. A multiplier that
-            // is unparsable or nearly zero is replaced by 1, so the division below can never
-            // divide by zero.
+            // Reader column i is the i-th mapping row that is not a [Skip] row (the query leaves
+            // those out). A multiplier that is unparsable or nearly zero is replaced by 1, so the
+            // division below can never divide by zero.
+            var mapping = MappingView.Instance(Form);
+            var fieldMapping = mapping[Enumerable.Range(0, mapping.ItemCount()).Where(row => !IsSkipField(mapping[row][MappingView.Header.DatabaseField])).ElementAt(i)];
             var multiplier = decimal.TryParse(fieldMapping[MappingView.Header.Multiplier].CommaToDot(), NumberStyles.Any, Util.ConvProvider, out var parsedMultiplier) ? parsedMultiplier : 1;
 
             if (Math.Abs(multiplier) < (decimal)0.0000000001)

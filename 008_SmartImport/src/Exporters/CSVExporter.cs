@@ -1,6 +1,7 @@
 using SmartImport.Forms;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Text;
 using System.IO;
@@ -59,9 +60,9 @@ namespace SmartImport.Exporters
             try
             {
                 _writer = new StreamWriter(File, false, Encoding.UTF8);
-                // The header line is always separated by commas and always quoted. Data rows use
-                // the user's custom delimiter and optional quoting, so the two can differ.
-                _writer.WriteLine(MakeHeaders(','));
+                // The header line is always quoted. It has the custom delimiter and the columns of
+                // the data rows, whose quoting is optional.
+                _writer.WriteLine(HeaderLine());
             }
             catch (Exception ex)
             {
@@ -69,6 +70,17 @@ namespace SmartImport.Exporters
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// The header of the columns that WriteRow writes: a [Skip] line of the mapping gets a
+        /// [Skip] column, the other lines take the next title.
+        /// </summary>
+        protected virtual string HeaderLine()
+        {
+            var title = 0;
+            return string.Join(Form.CustomDelimiterExportTextBox.Text, DatabaseFields.Where(f => IsSkipField(f) || title < HeaderTitles.Count)
+                .Select(f => "\"" + (IsSkipField(f) ? SkipField : GetHeader(title++)) + "\""));
         }
 
         public override bool DoPostExport()

@@ -233,6 +233,13 @@ namespace SmartImport.Exporters
         }
 
         /// <summary>
+        /// The header of the fixed columns, which the item mapping does not shape.
+        /// </summary>
+        protected override string HeaderLine() {
+            return MakeHeaders(Form.CustomDelimiterExportTextBox.Text);
+        }
+
+        /// <summary>
         /// Sets all fetched headers.
         /// </summary>
         /// <returns>Fetched header titles.</returns>

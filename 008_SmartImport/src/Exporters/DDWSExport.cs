@@ -247,15 +247,6 @@ namespace SmartImport.Exporters
                         AbstractExporter exporter = null;
                         bool successful = false;
 
-                        if (IsMultiExport())
-                        {
-                            MultiExcelEPPlusExporter multiExporter = new MultiExcelEPPlusExporter(reader, fileName, _form, numItems);
-                            successful = multiExporter.Export();
-                            numExported = multiExporter.NumExportedItems;
-
-                            return successful;
-                        }
-
                         ExportClass.ExportType = ExportClass.ExportTypeID.CSV;
                         if (ExportClass.ExportType == ExportClass.ExportTypeID.CSV)
                         {
@@ -296,11 +287,6 @@ namespace SmartImport.Exporters
                 MessageBox.Show(ex.Message + Environment.NewLine + ex.StackTrace, "StreamExport: GetItemCount");
                 return 0;
             }
-        }
-
-        bool IsMultiExport()
-        {
-            return _form.expWgtGrps.Checked && _form.rbExpXlsx.Checked;
         }
     }
 

@@ -176,8 +176,9 @@ namespace SmartImport.Exporters
             _multColumnNames = new List<string>();
             for (int i = 0; i < FieldNames.Count; i++)
             {
+                // The calculated weight column stands right after UnitWeight.
                 if (IsWeightMultiplier(FieldNames[i]))
-                    _multColumnNames.Add(CalcColumnName(i));
+                    _multColumnNames.Add(CalcColumnName(UnitWeightInd >= 0 && i > UnitWeightInd ? i + 1 : i));
             }
             if (_multColumnNames.Count > 0)
                 _addCalcWeight = true;

@@ -49,7 +49,7 @@ namespace SmartImport.Exporters
                     string ind = item[Format_Settings.MappingView.Header.Indicator];
                     data.NegInd = '-';
                     data.PosInd = '-';
-                    if (ind != "-" && ind != " - ")
+                    if (ind.Trim() != "-" && ind.Trim() != "")
                     {
                         string[] tokens = ind.Split(new char[] { '-' });
                         if( tokens.Length>0 )
@@ -122,7 +122,7 @@ namespace SmartImport.Exporters
             bool isNumeric = false;
             if (val == DBNull.Value)
             {
-                row.Insert(data.FromCol-1, PadValue(" ", data, false));
+                row.Remove(data.FromCol-1, data.Length).Insert(data.FromCol-1, PadValue(" ", data, false));
                 return;
             }
             if (FormatField.IsNumericField(field))
@@ -147,7 +147,7 @@ namespace SmartImport.Exporters
                 if (dec >= 0 && data.PosInd != '-')
                     value = string.Format("{0}{1}", value, data.PosInd);
             }
-            row.Insert(data.FromCol-1, PadValue(value, data, isNumeric));
+            row.Remove(data.FromCol-1, data.Length).Insert(data.FromCol-1, PadValue(value, data, isNumeric));
         }
 
         private string PadDecimals(string value, FieldData data)

@@ -28,6 +28,7 @@ namespace SmartImport.Exporters
             try
             {
                 SqlCommand cmd = new SqlCommand(query, conn);
+                cmd.Parameters.AddWithValue("@ProjectID", ImportForm.sProName ?? "");
                 return cmd.ExecuteReader();
             }
             catch (System.Exception e)
@@ -79,17 +80,6 @@ namespace SmartImport.Exporters
             Form.exportProgressBar.Maximum = (int) (Count*1.25);
             Form.exportProgressBar.Value = 0;
             Form.exportProgressBar.Step = 1;
-            SqlConnection conn = new SqlConnection(ShipWeightDatabase.ConnStr);
-            conn.Open();
-            Reader = GetDataReader(_commonFilter, conn);
-            _excelEPPlusExporter = new ExcelEPPlusExporter(Reader, Form.txtExpName.Text, Form, 0,
-                Util.ProgramName + " Export");
-            if (!_excelEPPlusExporter.Init())
-            {
-                return false;
-            }
-            FetchFieldNames();
-            conn.Close();
             if (Form.cbFilter.Checked && Form.txtExpFilter.Text != "")
             {
                 _commonFilter = string.Format("{0} AND ", Form.txtExpFilter.Text);
@@ -98,6 +88,19 @@ namespace SmartImport.Exporters
             {
                 _commonFilter = "";
             }
+            SqlConnection conn = new SqlConnection(ShipWeightDatabase.ConnStr);
+            conn.Open();
+            Reader = GetDataReader(_commonFilter, conn);
+            if (Reader == null)
+                return false;
+            _excelEPPlusExporter = new ExcelEPPlusExporter(Reader, Form.txtExpName.Text, Form, 0,
+                Util.ProgramName + " Export");
+            if (!_excelEPPlusExporter.Init())
+            {
+                return false;
+            }
+            FetchFieldNames();
+            conn.Close();
             foreach (string wgtGrp in ProjectWeightGroups)
             {
                 if (!ExportWeightGroup(wgtGrp))
@@ -127,6 +130,7 @@ namespace SmartImport.Exporters
                     }
                     string query = SWExport.GetQuery(filter);
                     SqlCommand myCommand1 = new SqlCommand(query, conn);
+                    myCommand1.Parameters.AddWithValue("@ProjectID", ImportForm.sProName ?? "");
                     Reader = myCommand1.ExecuteReader();
                     _excelEPPlusExporter.SetSheetName(wgtGrp);
                     _excelEPPlusExporter.PreSheet();
