@@ -201,6 +201,7 @@ namespace SmartImport.Importer {
 						if (ferror.IsError()) {
 							ferror.Row = RowNumber;
 							_reportForm.AddErrorToTree(ferror);
+							ferror.Reset();
 						}
 
 						// add ItemNo to header list if necessary
@@ -240,7 +241,10 @@ namespace SmartImport.Importer {
 									ferror.Value = weight;
 									_reportForm.AddErrorToTree(ferror);
 									GUIOutput.Log(form, ferror);
-									ferror.EscalateSeverity(FormatError.Severity.ERROR);
+									// Reported once, at the field that raised it; an abort still
+									// ends the check.
+									if (!ferror.AbortSeverity())
+										ferror.Reset();
 								}
 							}
 						}// end for
@@ -434,9 +438,12 @@ namespace SmartImport.Importer {
 			if (_fileItemKeys.ContainsKey(keyValue)) {
 				// we have an error with a internal duplicate
 				ferror.SetError(FormatError.ErrorType.FILEDUPLICATEITEM);
+				ferror.Row = RowNumber;
+				ferror.Value = keyValue;
 				ferror.LinkedRow = (int)_fileItemKeys[keyValue];
 				_reportForm.AddErrorToTree(ferror);
 				GUIOutput.Log(form, ferror);
+				ferror.Reset();
 			}
 			else {
 				_fileItemKeys.Add(keyValue, RowNumber);

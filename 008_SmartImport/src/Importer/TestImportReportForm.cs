@@ -34,11 +34,13 @@ namespace SmartImport.Importer
         }
 
         /// <summary>
-        /// Adds the current message of the error under the node of its kind. The message is read
-        /// now, because the error object is reused for later rows.
+        /// Adds the current message of the error, if any, under the node of its kind. The message
+        /// is read now, because the error object is reused for later rows.
         /// </summary>
         public void AddErrorToTree(FormatError ferror)
         {
+            if (ferror.GetErrorType() == FormatError.ErrorType.NONE)
+                return;
             string kind = ferror.GetErrorType().ToString();
             TreeNode node = errorTreeView.Nodes[kind] ?? errorTreeView.Nodes.Add(kind, kind);
             node.Nodes.Add(ferror.GetErrorMessage("", ""));
