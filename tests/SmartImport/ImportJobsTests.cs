@@ -1,0 +1,209 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests.SmartImport
+{
+    // The import jobs of the main window, each run from its button against the SQL Server
+    // stand-in, with the rows read back from the database.
+    [Collection("SmartImport")]
+    public class ImportJobsTests
+    {
+        static readonly object[] Header = { "Weight Group", "ItemNo", "Description", "Weight", "LCG", "TCG", "VCG" };
+
+        // The Excel import assistant: the file browsed to, its sheet chosen with the mapping
+        // suggested from the headers, then its Import button.
+        [Fact]
+        public void AssistantImportsTheSheetWithTheSuggestedMapping()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Form.openFileDialog1.FileName = s.Workbook("items.xlsx", Header,
+                    new object[] { "110", "1", "Keel", 1500, 10, 0, 0.5 },
+                    new object[] { "200", "2", "Engine", 800.5, 20, -1, 2 });
+                s.Call("openFileDialog1_FileOk");
+                s.Click(s.Form.bSelectSheet);
+                s.Click(s.Form.importItemsButton);
+
+                Assert.Equal(new[] { "110 1 Keel 1500 10 0 0.5", "200 2 Engine 800.5 20 -1 2" },
+                    ImportScene.Rows("WgtGrp, ItemNo, Description, Weight, LCG, TCG, VCG"));
+            }
+        }
+
+        // An .xls file goes through Excel (the stand-in over NPOI), whatever the case of its
+        // extension; a formula gives its value.
+        [Fact]
+        public void XlsSheetIsReadThroughExcel()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Map("WgtGrp", "ItemNo", "Description", "UnitWeight", "LCG", "TCG", "VCG");
+                s.Browse(s.Workbook("ITEMS.XLS", Header,
+                    new object[] { "110", "1", "Keel", "=1000+500", 10, 0, 0.5 },
+                    new object[] { "200", "2", "Engine", 800.5, 20, -1, 2 }));
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "110 1 Keel 1500 10 0 0.5", "200 2 Engine 800.5 20 -1 2" },
+                    ImportScene.Rows("WgtGrp, ItemNo, Description, Weight, LCG, TCG, VCG"));
+            }
+        }
+
+        [Fact]
+        public void DelimitedTextIsSplitByTabCustomDelimiterAndQuotes()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Map("WgtGrp", "ItemNo", "Description", "UnitWeight");
+                s.Form.rbTabDelim.Checked = true;
+                s.Form.txtImportFile.Text = s.File("tab.txt", "Grp\tNo\tText\tKg\n110\t1\tKeel\t1500\n");
+                s.Click(s.Form.btnImport);
+                s.Form.rbCustomDelim.Checked = true;
+                s.Form.txtCustomDelim.Text = ";";
+                s.Form.txtImportFile.Text = s.File("semicolon.txt", "Grp;No;Text;Kg\n200;2;Engine;800,5\n");
+                s.Click(s.Form.btnImport);
+                s.Form.txtImportFile.Text = s.File("quoted.txt", "\"Grp\";\"No\";\"Text\";\"Kg\"\n\"300\";\"3\";\"Winch; aft\";\"20\"\n");
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "110 1 Keel 1500", "200 2 Engine 800.5", "300 3 Winch; aft 20" },
+                    ImportScene.Rows("WgtGrp, ItemNo, Description, Weight"));
+                Assert.Equal(3, s.Messages.Count(m => m.Contains("Import complete.")));
+            }
+        }
+
+        // Fixed-width text: each field cut from its columns, numbers with the mapped implied
+        // decimals.
+        [Fact]
+        public void FixedWidthTextIsCutByTheMappedColumns()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Form.rbNoDelim.Checked = true;
+                s.Map("WgtGrp From_Column='1' To_Column='3'", "ItemNo From_Column='4' To_Column='6'",
+                    "UnitWeight From_Column='7' To_Column='12' Decimals='2'", "LCG From_Column='13' To_Column='17'");
+                s.Browse(s.File("flat.txt", "GRPNO.WEIGHTLCG..\n110  1150000 12.5\n200 12   850  -3.0\n"));
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "110 1 1500 12.5", "200 12 8.5 -3" }, ImportScene.Rows("WgtGrp, ItemNo, Weight, LCG"));
+            }
+        }
+
+        // "Replace existing items": an item of the file whose key is in the project is updated, the
+        // others inserted; with "Log imported items" each change is added to the log database.
+        [Fact]
+        public void ItemsAreInsertedOrUpdatedOnTheirKeyAndEachChangeIsLogged()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Map("WgtGrp", "ItemNo", "Description", "UnitWeight");
+                s.Form.rbTabDelim.Checked = true;
+                s.Form.cbLog.Checked = true;
+                s.Browse(s.File("first.txt", "Grp\tNo\tText\tKg\n110\t1\tKeel\t1500\n200\t1\tEngine\t800\n"));
+                s.Click(s.Form.btnImport);
+                s.Browse(s.File("second.txt", "Grp\tNo\tText\tKg\n200\t1\tEngine\t900\n300\t1\tWinch\t20\n"));
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "110 1 Keel 1500", "200 1 Engine 900", "300 1 Winch 20" }, ImportScene.Rows("WgtGrp, ItemNo, Description, Weight"));
+                Assert.Contains("1 items inserted.\r\n1 items updated.", s.Messages.Last().Replace(Environment.NewLine, "\r\n"));
+                Assert.Equal(new[] { "110 1 1500 Insert Administrator", "200 1 800 Insert Administrator", "200 1 900 Update Administrator", "300 1 20 Insert Administrator" },
+                    ImportScene.Rows("WgtGrp, ItemNo, Weight, Changes, ChangeUser", "ITEM", ImportScene.Database + "_Log").OrderBy(r => r));
+            }
+        }
+
+        // An item of the file that is already in the project, under each duplicate option.
+        [Fact]
+        public void DuplicatesAreIgnoredHaltedEditedOrReplaced()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Map("WgtGrp", "ItemNo", "LCG");
+                s.Form.rbTabDelim.Checked = true;
+                string file = s.File("items.txt", "Grp\tNo\tLCG\n110\t2\t7\n110\t1\t9\n");
+                s.Browse(file);
+                Func<RadioButton, string[]> import = option =>
+                {
+                    Window.Sql("DELETE FROM ITEM WHERE ProjectID = @p0", ImportScene.Project);
+                    Window.Sql("INSERT INTO ITEM (ProjectID, WgtGrp, ItemNo, UnitWeight, Weight, LCG) VALUES (@p0, '110', '1', 100, 100, 5)", ImportScene.Project);
+                    option.Checked = true;
+                    s.Click(s.Form.btnImport);
+                    return ImportScene.Rows("WgtGrp, ItemNo, Weight, LCG").ToArray();
+                };
+
+                Assert.Equal(new[] { "110 1 100 5", "110 2 0 7" }, import(s.Form.cbIgnoreDuplicates));
+                Assert.Equal(new[] { "110 1 100 5" }, import(s.Form.cbHaltOnDuplicates));
+                Assert.Equal(new[] { "110 1 100 9", "110 2 0 7" }, import(s.Form.cbEditExisting));
+                Assert.Equal(new[] { "110 1 0 9", "110 2 0 7" }, import(s.Form.cbReplaceExisting));
+            }
+        }
+
+        [Fact]
+        public void PlaygroundImportWritesTheTemporaryItemTable()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Map("WgtGrp", "ItemNo", "UnitWeight");
+                s.Form.rbTabDelim.Checked = true;
+                s.Browse(s.File("items.txt", "Grp\tNo\tKg\n110\t1\t1500\n200\t1\t800\n"));
+                s.Click(s.Form.btnPlayImport);
+
+                Assert.Equal(new[] { "110 1 1500", "200 1 800" }, ImportScene.Rows("WgtGrp, ItemNo, Weight", "ITEM_TEMP"));
+                Assert.Empty(ImportScene.Rows("WgtGrp", "ITEM"));
+            }
+        }
+
+        // "Check import" reads the file as the import does and reports its errors and its total
+        // weight and centre of gravity, writing nothing.
+        [Fact]
+        public void CheckImportReportsErrorsAndTotalsWithoutWriting()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Map("WgtGrp", "ItemNo", "UnitWeight", "LCG");
+                s.Form.rbTabDelim.Checked = true;
+                s.Browse(s.File("items.txt", "Grp\tNo\tKg\tLCG\n110\t1\t1500\t10\n200\t2\t500\tX\n200\t2\t0\t30\n"));
+                s.Click(s.Form.btnSimulate);
+
+                var report = Application.OpenForms.OfType<global::SmartImport.Importer.TestImportReportForm>().Single();
+                var tree = report.Controls.OfType<TreeView>().Single();
+                Assert.Equal(new[] { "INVALIDNUMBER (1)", "FILEDUPLICATEITEM (1)" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "Row 2: Invalid number '0' in field LCG.", "Row 3: Item 2002 is in the import file more than once (also at row 2)." },
+                    tree.Nodes.Cast<TreeNode>().Select(n => n.Nodes[0].Text));
+                string text = report.Controls.OfType<TextBox>().Single().Text;
+                Assert.Contains("Weight:\t2000.00", text);
+                Assert.Contains("LCG   :\t7.50", text);
+                Assert.Empty(ImportScene.Rows("WgtGrp"));
+                report.Close();
+            }
+        }
+
+        // "Abort import" during a batch import: the batches written stay, the open one is rolled
+        // back in the project and the log database, and no more are written.
+        [Fact]
+        public void AbortRollsBackTheOpenBatchAndStops()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Map("WgtGrp", "ItemNo", "UnitWeight");
+                s.Form.rbTabDelim.Checked = true;
+                s.Form.cbLog.Checked = s.Form.cbBatch.Checked = true;
+                s.Form.BatchSize.Text = "2";
+                s.Browse(s.File("items.txt", "Grp\tNo\tKg\n110\t1\t1\n110\t2\t2\n110\t3\t3\n110\t4\t4\n110\t5\t5\n"));
+                // The click is due once the second batch starts and comes at the first moment the
+                // window answers: after that batch's rows are written, before it is committed.
+                var click = new Timer { Interval = 1 };
+                click.Tick += delegate { click.Stop(); s.Form.RollbackImport.PerformClick(); };
+                s.Form.batchBarText.TextChanged += delegate
+                {
+                    if (!s.Form.batchBarText.Text.StartsWith("2/")) return;
+                    click.Start();
+                    System.Threading.Thread.Sleep(50);
+                };
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "110 1", "110 2" }, ImportScene.Rows("WgtGrp, ItemNo"));
+                Assert.Equal(new[] { "110 1", "110 2" }, ImportScene.Rows("WgtGrp, ItemNo", "ITEM", ImportScene.Database + "_Log"));
+                Assert.Contains("Import aborted by user.", s.Form.txtLog.Text);
+            }
+        }
+    }
+}
