@@ -59,6 +59,9 @@ namespace Tests.SmartImport
             Application.DoEvents();
         }
 
+        // A control the window keeps to itself.
+        public T Get<T>(string name) => (T)typeof(ImportForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+
         // A handler that has no button of its own on the shown page.
         public void Call(string handler, params object[] args)
         {
@@ -104,8 +107,8 @@ namespace Tests.SmartImport
         }
 
         // A project in metres and tonnes with the given items (WgtGrp, ItemNo, Description,
-        // UnitWeight, NoOff, LCG, TCG, VCG, C01), codes C01 (a room with its extent) and C03
-        // (weight in tonnes, calculated), made anew in every project table.
+        // UnitWeight, NoOff, LCG, TCG, VCG, C01), code types C01 (room, one: ER with its extent),
+        // C02 and C03 (calculated: LCG from the room's start, weight in tonnes), made anew.
         public static void MakeProject(string project, params object[][] items)
         {
             ImportForm.sServer = Environment.GetEnvironmentVariable("SQL_SERVER");
@@ -113,16 +116,22 @@ namespace Tests.SmartImport
             ShipWeightDatabase.UseSQLUser = true;
             ShipWeightDatabase.SQLUserId = "Administrator";
             ShipWeightDatabase.SQLPassword = "standin";
-            foreach (string table in new[] { "SHIP", "ITEM", "ITEM_TEMP", "CODETYPE", "CODE", "VARIABLE", "IMPORTSETTINGS" })
-                Sql("DELETE FROM " + table + " WHERE ProjectID = @p0", project);
+            DropProject(project);
             Sql("INSERT INTO SHIP (ProjectID, Description) VALUES (@p0, @p0)", project);
             foreach (var v in new[] { new[] { "Unit", "0" }, new[] { "LCGUnit", "m" }, new[] { "WeightUnit", "t" }, new[] { "FrameString", "-5:0.6;0:0.7;100:0.65" } })
                 Sql("INSERT INTO VARIABLE (ProjectID, Variable, Value) VALUES (@p0, @p1, @p2)", project, v[0], v[1]);
-            Sql("INSERT INTO CODETYPE (ProjectID, CodeType, Title, Calculate, Format) VALUES (@p0, 'C01', 'Room', '', ''), (@p0, 'C03', 'Weight (t)', '=[Weight]/1000', '')", project);
+            Sql("INSERT INTO CODETYPE (ProjectID, CodeType, Title, Calculate, Format) VALUES (@p0, 'C01', 'Room', '', ''), " +
+                "(@p0, 'C02', 'Room LCG', '=[C01].[LCG_min]+[LCG]', ''), (@p0, 'C03', 'Weight (t)', '=[Weight]/1000', '')", project);
             Sql("INSERT INTO CODE (ProjectID, CodeType, CodeID, Description, LCG_min, LCG_max, TCG_min, TCG_max, VCG_min, VCG_max) VALUES (@p0, 'C01', 'ER', 'Engine room', 10, 30, -6, 6, 0, 8)", project);
             foreach (object[] item in items)
                 Sql("INSERT INTO ITEM (ProjectID, WgtGrp, ItemNo, Description, UnitWeight, NoOff, Weight, LCG, TCG, VCG, C01) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p4 * @p5, @p6, @p7, @p8, @p9)",
                     new object[] { project }.Concat(item).ToArray());
+        }
+
+        public static void DropProject(string project)
+        {
+            foreach (string table in new[] { "SHIP", "ITEM", "ITEM_TEMP", "CODETYPE", "CODE", "VARIABLE", "IMPORTSETTINGS" })
+                Sql("DELETE FROM " + table + " WHERE ProjectID = @p0", project);
         }
 
         public void Dispose()

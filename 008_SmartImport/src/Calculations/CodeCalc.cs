@@ -68,7 +68,7 @@ namespace SmartImport.Calculations
                     m_iDec = "14";
                     m_sRound = "," + m_iDec + ")";
                     string sUpdate = UpdateCode(xReader["Calculate"].ToString(), xReader["CodeType"].ToString());
-                    string sUpdateTemp = sUpdate.Replace("UPDATE ITEM SET", "UPDATE ITEM_TEMP SET").Replace("ITEM.ProjectID", "ITEM_TEMP.ProjectID");
+                    string sUpdateTemp = sUpdate.Replace("UPDATE ITEM SET", "UPDATE ITEM_TEMP SET").Replace("ITEM.", "ITEM_TEMP.").Replace("FROM  ITEM,", "FROM  ITEM_TEMP,");
                     cWrite = new OleDbCommand(sUpdate, xConnWrite);
                     cWrite.Parameters.AddWithValue("@ProjectID", m_sProName ?? "");
                     OleDbCommand cWriteTemp = new OleDbCommand(sUpdateTemp, xConnWrite);
@@ -107,6 +107,7 @@ namespace SmartImport.Calculations
 
         private string UpdateCode(string CalcString, string CCol)
         {
+            m_sEndString = null;
             string sUpdate = "UPDATE ITEM SET " + CCol + " = convert(nvarchar,convert(decimal(28," + m_iDec + "),round(";
 
             string sTextval;
@@ -159,7 +160,7 @@ namespace SmartImport.Calculations
             { //Includes "Codefield".x
                 sStrRes = "CODE." + ps.Substring(ipos + 2);
                 string sCType = ps.Substring(1, (ipos - 1));
-                m_sEndString = m_sRound + "," + m_iDec + ")) FROM  ITEM, CODE WHERE (ITEM." + sCType + " = CODE.CodeID AND (CODE.CodeType LIKE N'" + sCType + "') AND ITEM.ProjectID = ?)";
+                m_sEndString = m_sRound + "," + m_iDec + ")) FROM  ITEM, CODE WHERE (ITEM." + sCType + " = CODE.CodeID AND (CODE.CodeType LIKE N'" + sCType + "') AND ITEM.ProjectID = ? AND CODE.ProjectID = ITEM.ProjectID)";
             }
             else
             {

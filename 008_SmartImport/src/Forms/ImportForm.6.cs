@@ -453,8 +453,12 @@ namespace SmartImport.Forms
         private void xmlProjectFile_TextChanged(object sender, EventArgs e)
         {
         }
+        /// <summary>
+        /// A name that is taken can't be imported to; the project of that name can be deleted.
+        /// </summary>
         private void ownProjectNameIP_TextChanged(object sender, EventArgs e)
         {
+            projectDeleteButton.Visible = ownProjectNameIP.Text != "" && ProjectImporter.ProjectExists(sDbName, ownProjectNameIP.Text);
         }
         /// <summary>
         /// Deletes the project named in the project name box from every project table.
@@ -474,10 +478,15 @@ namespace SmartImport.Forms
                 MessageBox.Show(ex.Message, projectDeleteButton.Text);
             }
         }
+        /// <summary>
+        /// The abort button is there while the project is imported.
+        /// </summary>
         private void importProjectIP_Click(object sender, EventArgs e)
         {
             Util.AbortProjectImport = false;
+            RollbackProjectImport.Visible = true;
             ProjectImporter.ImportTables(xmlProjectFile.Text, this);
+            RollbackProjectImport.Visible = false;
         }
         private void TSVDeleteBrowse_Click(object sender, EventArgs e)
         {
