@@ -205,5 +205,57 @@ namespace Tests.SmartImport
                 Assert.Contains("Import aborted by user.", s.Form.txtLog.Text);
             }
         }
+
+        static readonly string[] FulcrumMapping = { "WgtGrp Fulcrum_Field='SWBS'", "ItemNo Fulcrum_Field='ID'", "Description Fulcrum_Field='Name'",
+            "UnitWeight Fulcrum_Field='Weight'", "LCG Fulcrum_Field='X'", "C05 Fulcrum_Field='guid'" };
+
+        static string Fulcrum(string parts, string deleted = "")
+        {
+            return "<?xml version='1.0'?><Fulcrum><Parts>" + parts + "</Parts>" + deleted + "</Fulcrum>";
+        }
+
+        // Fulcrum XML: parts matched to items by their GUID are updated, the others inserted; the
+        // items listed under DeletedItems are deleted. The preview of each import is accepted.
+        [Fact]
+        public void FulcrumXmlUpdatesByGuidAndDeletesTheListedItems()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Form.rbFulcrumXML.Checked = true;
+                s.Map(FulcrumMapping);
+                s.Browse(s.File("first.xml", Fulcrum(
+                    "<Part guid='g1' SWBS='111' ID='A1' Name='Plate' Weight='100' X='10'/>" +
+                    "<Part guid='g2' SWBS='111' ID='A2' Name='Stiffener' Weight='20' X='11'/>" +
+                    "<Part guid='g3' SWBS='241' ID='B1' Name='Pump' Weight='300' X='30'/>")));
+                s.Click(s.Form.btnImport);
+                s.Browse(s.File("second.xml", Fulcrum(
+                    "<Part guid='g1' SWBS='112' ID='A1' Name='Plate' Weight='150' X='12'/>" +
+                    "<Part guid='g4' SWBS='241' ID='B2' Name='Valve' Weight='5' X='31'/>",
+                    "<DeletedItems><PartID>g2</PartID></DeletedItems>")));
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "112 A1 Plate 150 12 g1", "241 B1 Pump 300 30 g3", "241 B2 Valve 5 31 g4" },
+                    ImportScene.Rows("WgtGrp, ItemNo, Description, Weight, LCG, C05"));
+                Assert.Contains("1 items will be inserted." + Environment.NewLine + "1 items will be updated." + Environment.NewLine + "1 items will be deleted.", s.Form.txtLog.Text);
+            }
+        }
+
+        // The preview asks before anything is written; Cancel leaves the project as it was.
+        [Fact]
+        public void CancelledPreviewWritesNothing()
+        {
+            using (var s = new ImportScene())
+            {
+                Window.Sql("INSERT INTO ITEM (ProjectID, WgtGrp, ItemNo, UnitWeight, Weight, C05) VALUES (@p0, '111', 'A1', 1, 1, 'g1')", ImportScene.Project);
+                s.Form.rbFulcrumXML.Checked = true;
+                s.Map(FulcrumMapping);
+                s.Browse(s.File("parts.xml", Fulcrum("<Part guid='g2' SWBS='111' ID='A2' Name='Stiffener' Weight='20' X='11'/>",
+                    "<DeletedItems><PartID>g1</PartID></DeletedItems>")));
+                s.Click(s.Form.btnImport, acceptPreview: false);
+
+                Assert.Equal(new[] { "111 A1 g1" }, ImportScene.Rows("WgtGrp, ItemNo, C05"));
+                Assert.Contains("1 items will be inserted." + Environment.NewLine + "0 items will be updated." + Environment.NewLine + "1 items will be deleted.", s.Form.txtLog.Text);
+            }
+        }
     }
 }

@@ -157,9 +157,11 @@ namespace Tests.SmartImport
                 return space < 0 ? "<Field Database_Field='" + f + "'/>"
                     : "<Field Database_Field='" + f.Substring(0, space) + "'" + f.Substring(space) + "/>";
             }));
-            SWIMaker.SWIPath = File("mapping.swi.xml", "<Options><Fields>" + lines + "</Fields></Options>");
+            // As SWIMaker.Open does it around its file dialog.
+            Form.SWIFileDialog.FileName = File("mapping.swi.xml", "<Options><Fields>" + lines + "</Fields></Options>");
             MappingView.Instance(Form).Clear();
-            SWIMaker.ReadSWI(Form);
+            Call("openFileDialog2_FileOk");
+            XmlFieldMapping.ReMap(Form);
         }
 
         // Clicks the button as the user does; the preview of an import, if it asks, is answered

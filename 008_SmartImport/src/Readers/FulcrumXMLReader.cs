@@ -118,8 +118,8 @@ namespace SmartImport.Readers
         private void ReadDelItem()
         {
             using (SqlConnection conn = new SqlConnection(ShipWeightDatabase.UseSQLUser ?
-            "Provider=MSOLEDBSQL19; DataTypeCompatibility=80; Use Encryption for Data=False;Database=" + ImportForm.sDbName + ";Server=" + ImportForm.sServer + ";User id=" + ShipWeightDatabase.SQLUserId + ";Password=" + ShipWeightDatabase.SQLPassword + ";Connect Timeout=300" :
-            "Provider=MSOLEDBSQL;Database=" + ImportForm.sDbName + ";Server=" + ImportForm.sServer + ";Integrated Security=SSPI;Connect Timeout=300"))
+            "Database=" + ImportForm.sDbName + ";Server=" + ImportForm.sServer + ";User id=" + ShipWeightDatabase.SQLUserId + ";Password=" + ShipWeightDatabase.SQLPassword + ";Connect Timeout=300" :
+            "Database=" + ImportForm.sDbName + ";Server=" + ImportForm.sServer + ";Integrated Security=SSPI;Connect Timeout=300"))
             {
                 conn.Open();
 
