@@ -81,9 +81,10 @@ namespace SmartImport
         public static DialogResult DialogResult = DialogResult.None;
 
         /// <summary>
-        /// Column holding the GUID of Fulcrum XML items.
+        /// Column that identifies the items of a Fulcrum XML import (the one its "guid" attribute is
+        /// mapped to) and of a ShipConstructor import, whose items are named by their ItemNo.
         /// </summary>
-        public static string GUIDField = "";
+        public static string GUIDField = "ItemNo";
 
         /// <summary>
         /// Copy of an import file that another program holds open; deleted after the import.

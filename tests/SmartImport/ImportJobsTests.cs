@@ -257,5 +257,26 @@ namespace Tests.SmartImport
                 Assert.Contains("1 items will be inserted." + Environment.NewLine + "0 items will be updated." + Environment.NewLine + "1 items will be deleted.", s.Form.txtLog.Text);
             }
         }
+
+        // ShipConstructor TSV with its file of deleted items: items are matched by ItemNo (an item
+        // may change weight group), those of the deleted file removed; the preview is accepted.
+        [Fact]
+        public void ShipConstructorTsvUpdatesByItemNoAndDeletesItsDeletedItems()
+        {
+            using (var s = new ImportScene())
+            {
+                foreach (string item in new[] { "'111', 'P1'", "'111', 'P2'", "'241', 'P3'" })
+                    Window.Sql("INSERT INTO ITEM (ProjectID, WgtGrp, ItemNo, UnitWeight, Weight) VALUES (@p0, " + item + ", 1, 1)", ImportScene.Project);
+                s.Form.rbShipConstructor.Checked = true;
+                s.Form.PreViewImport.Checked = true;
+                s.Map("ItemNo", "WgtGrp", "Description", "UnitWeight", "NoOff");
+                s.Form.TSVImportFileTextBox.Text = s.File("parts.tsv", "Name\tSWBS\tDesc\tWeight\tQty\nP1\t112\tPlate\t40\t2\nP4\t241\tPipe\t3\t1\n");
+                s.Form.TSVDeletedItemsTextBox.Text = s.File("deleted.tsv", "Name\nP2\n");
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "112 P1 Plate 20 40", "241 P3  1 1", "241 P4 Pipe 3 3" }, ImportScene.Rows("WgtGrp, ItemNo, Description, UnitWeight, Weight"));
+                Assert.Contains("1 items will be inserted." + Environment.NewLine + "1 items will be updated." + Environment.NewLine + "1 items will be deleted.", s.Form.txtLog.Text);
+            }
+        }
     }
 }
