@@ -51,8 +51,7 @@ namespace SmartImport.Format_Settings
                 }
                 sr = File.OpenText(SWIPath);
                 string line = sr.ReadLine(); //Version
-                // A "Ver12.0" header means seven stored values per field, and FillList reopens the
-                // file through form.swiPath rather than SWIPath.
+                // A "Ver12.0" header means eight stored values per field; FillList reopens the file.
                 if (line == "Ver12.0") {
                     FillList();
                     sr.Close();
@@ -71,6 +70,7 @@ namespace SmartImport.Format_Settings
                 while (line != null) {
                     //SW field
                     MappingViewItem mvi = new MappingViewItem(new ListViewItem(line), form);
+                    mvi[Header.Start] = line; // kept as the value that is read, not only shown
 
                     mvi.Add(sr.ReadLine()); //Field name
                     nextField = sr.ReadLine();
@@ -118,16 +118,15 @@ namespace SmartImport.Format_Settings
         public static void FillList() {
             MappingView mappingView = MappingView.Instance(form);
 
-            // This opens form.swiPath, not SWIPath, so the two paths must point to the same file
-            // when called from ReadSWI.
-            StreamReader sr = File.OpenText(form.swiPath);
+            StreamReader sr = File.OpenText(SWIPath);
             // Line one is the version tag, which the caller has already checked.
             sr.ReadLine(); //Skip first line (file type)
             String line = sr.ReadLine();
             while (line != null) {
                 //SW field
                 MappingViewItem mvi = new MappingViewItem(new ListViewItem(line), form);
-                
+                mvi[Header.Start] = line; // kept as the value that is read, not only shown
+
                 mvi.Add(sr.ReadLine()); //Field name
                 mvi.Add(sr.ReadLine()); //Base unit
                 mvi.Add(sr.ReadLine()); //Unit multiplier
@@ -139,7 +138,7 @@ namespace SmartImport.Format_Settings
                 // The Multiplier and Field type are worked out from subitems already added, so the
                 // order of the Add calls above must not change.
                 mvi.Add(FormatField.IsNumericOrCodeField(mvi[Header.DatabaseField]) ? "1" : "-"); //Multiplier
-                mvi.Add(FormatField.IsNumericField(mvi[Header.FieldType]) ? "Number" : "Text");	//Field type
+                mvi.Add(FormatField.IsNumericField(mvi[Header.DatabaseField]) ? "Number" : "Text");	//Field type
                 mvi.Add(""); //Default fulcrum field
 
                 mappingView.Add(mvi);

@@ -73,7 +73,7 @@ namespace SmartImport.Forms
         }
         private void openFileDialog2_FileOk(object sender, CancelEventArgs e)
         {
-            swiPath = SWIMaker.SWIPath = SWIFileDialog.FileName;
+            SWIMaker.SWIPath = SWIFileDialog.FileName;
             bPath = true;
             SWIMaker.ReadSWI(this);
         }
