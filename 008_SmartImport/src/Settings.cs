@@ -122,7 +122,7 @@ namespace SmartImport
 
             if (!list.Contains("AutoItemStep")) rk.SetValue("AutoItemStep", 1);
 
-            if (!list.Contains("CheckBox1")) rk.SetValue("CheckBox1", true);
+            if (!list.Contains("checkBox1")) rk.SetValue("checkBox1", true);
 
             if (!list.Contains("CustDelim")) rk.SetValue("CustDelim", false);
 
@@ -168,7 +168,7 @@ namespace SmartImport
 
             if (!list.Contains("PosIndY")) rk.SetValue("PosIndY", false);
 
-            if (!list.Contains("PosIndYVal")) rk.SetValue("PosIndYVal", "P");
+            if (!list.Contains("PosIndyVal")) rk.SetValue("PosIndyVal", "P");
 
             if (!list.Contains("PosIndZ")) rk.SetValue("PosIndZ", false);
 
@@ -669,6 +669,7 @@ namespace SmartImport
             rk.SetValue("cbBatch", form.cbBatch.Checked);
             rk.SetValue("BatchSize", form.BatchSize.Text);
             rk.SetValue("Preview", form.PreViewImport.Checked);
+            rk.SetValue("cbLimitsHalt", form.cbLimitsHalt.Checked);
             rk.SetValue("cbLimitsReport", form.cbLimitsReport.Checked);
             rk.SetValue("deductEnable", form.deductEnable.Checked);
             rk.SetValue("deductWgtGrp", form.deductWgtGrp.Text);
@@ -693,6 +694,7 @@ namespace SmartImport
 
             rk.SetValue("ownProjectNameIP", form.ownProjectNameIP.Text);
             rk.SetValue("xmlProjectFile", form.xmlProjectFile.Text);
+            rk.SetValue("projectExportFile", form.projectExportFile.Text);
             rk.SetValue("batchImportIP", form.batchImportIP.Checked);
             rk.SetValue("symmetricTCG", form.symmetricTCG.Checked);
             rk.SetValue("symmetricHeader", form.symmetricHeader.Text);

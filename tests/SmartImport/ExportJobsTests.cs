@@ -29,6 +29,9 @@ namespace Tests.SmartImport
                 new object[] { "200", "1", "Main engine", 48000m, 1m, 5.25m, 0m, 3.2m, "ER" },
                 new object[] { "300", "1", "Mooring, winch", 1750m, 2m, 2.4m, -3m, 9.5m, "" });
             _window = new Window(Project);
+            Form.TransNoneRB.Checked = true;
+            Form.ExportNumericalFieldReplacementCheckBox.Checked = Form.ExportTextFieldReplacementCheckBox.Checked = false;
+            Form.expWeightCalcCol.Checked = false;
         }
 
         public void Dispose()

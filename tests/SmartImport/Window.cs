@@ -26,8 +26,10 @@ namespace Tests.SmartImport
         public Window(string project)
         {
             Project = project;
-            // The program holds one mapping view, made for its one window.
+            // The program holds one mapping view, made for its one window, and the variables of
+            // its one project.
             typeof(MappingView).GetField("_mappingView", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(FormatField).GetField("_variables", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Settings.CreateRegistryKeys();
             _boxes.Tick += delegate
             {
@@ -41,6 +43,9 @@ namespace Tests.SmartImport
             Form.Show();
             Application.DoEvents();
             SWIMaker.New();
+            // The units of the project, whatever the registry says.
+            Form.importUseProjectUnitsCheckBox.Checked = Form.exportUseProjectUnitsCheckBox.Checked = false;
+            Form.importUseProjectUnitsCheckBox.Checked = Form.exportUseProjectUnitsCheckBox.Checked = true;
         }
 
         // As the user reaches a button: its tab pages chosen first; a hidden button is not clicked.
