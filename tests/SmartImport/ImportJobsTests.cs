@@ -152,7 +152,7 @@ namespace Tests.SmartImport
         }
 
         // "Check import" reads the file as the import does and reports its errors and its total
-        // weight and centre of gravity, writing nothing.
+        // weight and centre of gravity in the units of the file, writing nothing.
         [Fact]
         public void CheckImportReportsErrorsAndTotalsWithoutWriting()
         {
@@ -160,7 +160,9 @@ namespace Tests.SmartImport
             {
                 s.Map("WgtGrp", "ItemNo", "UnitWeight", "LCG");
                 s.Form.rbTabDelim.Checked = true;
-                s.Browse(s.File("items.txt", "Grp\tNo\tKg\tLCG\n110\t1\t1500\t10\n200\t2\t500\tX\n200\t2\t0\t30\n"));
+                s.Browse(s.File("items.txt", "Grp\tNo\tTonnes\tLCG\n110\t1\t1.5\t10000\n200\t2\t0.5\tX\n200\t2\t0\t30000\n"));
+                s.Form.importMassUnitComboBox.Text = "Metric tons";
+                s.Form.importLengthUnitComboBox.Text = "Millimeters";
                 s.Click(s.Form.btnSimulate);
 
                 var report = Application.OpenForms.OfType<global::SmartImport.Importer.TestImportReportForm>().Single();
@@ -169,8 +171,8 @@ namespace Tests.SmartImport
                 Assert.Equal(new[] { "Row 2: Invalid number '0' in field LCG.", "Row 3: Item 2002 is in the import file more than once (also at row 2)." },
                     tree.Nodes.Cast<TreeNode>().Select(n => n.Nodes[0].Text));
                 string text = report.Controls.OfType<TextBox>().Single().Text;
-                Assert.Contains("Weight:\t2000.00", text);
-                Assert.Contains("LCG   :\t7.50", text);
+                Assert.Contains("Weight:\t2.00", text);
+                Assert.Contains("LCG   :\t7500.00", text);
                 Assert.Empty(ImportScene.Rows("WgtGrp"));
                 report.Close();
             }
@@ -276,6 +278,161 @@ namespace Tests.SmartImport
 
                 Assert.Equal(new[] { "112 P1 Plate 20 40", "241 P3  1 1", "241 P4 Pipe 3 3" }, ImportScene.Rows("WgtGrp, ItemNo, Description, UnitWeight, Weight"));
                 Assert.Contains("1 items will be inserted." + Environment.NewLine + "1 items will be updated." + Environment.NewLine + "1 items will be deleted.", s.Form.txtLog.Text);
+            }
+        }
+
+        // The deduction item: what the import took off the project's weight, with the centre of
+        // gravity of what was taken off.
+        [Fact]
+        public void DeductionItemHoldsTheWeightTheImportRemoved()
+        {
+            using (var s = new ImportScene())
+            {
+                Window.Sql("INSERT INTO ITEM (ProjectID, WgtGrp, ItemNo, UnitWeight, Weight, LCG, TCG, VCG) VALUES (@p0, '110', '1', 1000, 1000, 10, 0, 1), (@p0, '200', '1', 500, 500, 40, 0, 1)", ImportScene.Project);
+                s.Map("WgtGrp", "ItemNo", "UnitWeight", "LCG", "TCG", "VCG");
+                s.Tab("Grp\tNo\tKg\tLCG\tTCG\tVCG", "110\t1\t600\t20\t0\t1");
+                s.Form.deductEnable.Checked = true;
+                s.Form.deductWgtGrp.Text = "300";
+                s.Form.deductItemNo.Text = "D1";
+                s.Form.deductDescription.Text = "Removed";
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "110 1 600 20", "200 1 500 40", "300 D1 400 -5" }, ImportScene.Rows("WgtGrp, ItemNo, Weight, LCG"));
+            }
+        }
+
+        // "Add assemblies from column 'AorP'": rows marked A add their weight group to the system
+        // before the items (rows marked P) are imported into it.
+        [Fact]
+        public void AssemblyRowsAddWeightGroupsForTheItems()
+        {
+            using (var s = new ImportScene())
+            {
+                try
+                {
+                    s.Map("WgtGrp", "Description", "[Skip]", "ItemNo", "UnitWeight");
+                    s.Browse(s.Workbook("wbs.xlsx", new object[] { "Wgt Grp", "Description", "AorP", "ItemNo", "Weight" },
+                        new object[] { "119", "Hull outfitting", "A" },
+                        new object[] { "119", "Bracket", "P", "1", 5 }));
+                    s.Form.updateWorkBreakdownStructureCheckBox.Checked = true;
+                    s.Click(s.Form.btnImport);
+
+                    Assert.Equal(new[] { "119 1 Bracket 5" }, ImportScene.Rows("WgtGrp, ItemNo, Description, Weight"));
+                    Assert.Equal("Hull outfitting", Window.Rows("SELECT sPostName FROM SWSystem.dbo.POST WHERE sPostID = '119' AND SystemID = 'SYS'").Rows[0][0]);
+                }
+                finally
+                {
+                    Window.Sql("DELETE FROM SWSystem.dbo.POST WHERE sPostID = '119'");
+                }
+            }
+        }
+
+        // The limits of the mapping: "Halt when exceeding limits" stops the import before anything is
+        // written, "Log items exceeding limits" imports and reports them.
+        [Fact]
+        public void ValuesOutsideTheMappingLimitsHaltOrAreLogged()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Map("WgtGrp", "ItemNo", "LCG Minimum='0' Maximum='50'");
+                s.Tab("Grp\tNo\tLCG", "110\t1\t10", "110\t2\t80");
+                s.Form.cbLimitsHalt.Checked = true;
+                s.Click(s.Form.btnImport);
+                Assert.Empty(ImportScene.Rows("ItemNo"));
+
+                s.Form.cbLimitsReport.Checked = true;
+                s.Click(s.Form.btnImport);
+                Assert.Equal(new[] { "1 10", "2 80" }, ImportScene.Rows("ItemNo, LCG"));
+                Assert.Contains("Row 2: Value 80 of field LCG is outside its limits.", s.Form.txtLog.Text);
+                Assert.Contains("Limits exceeded for some values.", s.Messages.Last());
+            }
+        }
+
+        // The sentinel field: the first row where it is empty ends the import.
+        [Fact]
+        public void ImportStopsAtTheSentinel()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Map("WgtGrp", "ItemNo", "Description");
+                s.Tab("Grp\tNo\tText", "110\t1\tKeel", "110\t2\tFrame", "110\t3\t", "110\t4\tDeck");
+                s.Form.SentinelComboBox.Text = "Description";
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "1", "2" }, ImportScene.Rows("ItemNo"));
+                Assert.Contains("Import stopped at the sentinel, row 3", s.Messages.Last());
+            }
+        }
+
+        // Item numbers made by the import: from the start, by the step, padded.
+        [Fact]
+        public void AutoItemNumbersCountFromTheStartByTheStep()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Map("WgtGrp", "Description");
+                s.Tab("Grp\tText", "110\tKeel", "110\tFrame");
+                s.Form.cbAutoItem.Checked = s.Form.cbAutoPad.Checked = true;
+                s.Form.numAutoItem.Value = 10;
+                s.Form.numAutoItemStep.Value = 5;
+                s.Form.numAutoPad.Value = 4;
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "0010 Keel", "0015 Frame" }, ImportScene.Rows("ItemNo, Description"));
+            }
+        }
+
+        // Symmetric TCG: an item tagged symmetric becomes one item on each side, each with half
+        // its number off.
+        [Fact]
+        public void SymmetricItemsAreSplitIntoBothSides()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Map("WgtGrp", "ItemNo", "UnitWeight", "NoOff", "TCG", "[Skip]");
+                s.Tab("Grp\tNo\tKg\tQty\tTCG\tSide", "110\t7\t50\t2\t3\tS", "110\t8\t10\t1\t0\t");
+                s.Form.symmetricTCG.Checked = true;
+                s.Form.symmetricHeader.Text = "Side";
+                s.Form.symmetricTag.Text = "S";
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "7_1 1 50 3", "7_2 1 50 -3", "8 1 10 0" }, ImportScene.Rows("ItemNo, NoOff, Weight, TCG"));
+            }
+        }
+
+        // The units of the import file: weights come into the project in kilograms, coordinates
+        // in metres.
+        [Fact]
+        public void ImportUnitsAreConvertedToKilogramsAndMetres()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Map("WgtGrp", "ItemNo", "UnitWeight", "LCG");
+                s.Tab("Grp\tNo\tWeight\tLCG", "110\t1\t1.5\t12000");
+                s.Form.importMassUnitComboBox.Text = "Metric tons";
+                s.Form.importLengthUnitComboBox.Text = "Millimeters";
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "1 1500 12" }, ImportScene.Rows("ItemNo, Weight, LCG"));
+                Assert.False(s.Form.importUseProjectUnitsCheckBox.Checked);
+            }
+        }
+
+        // The coordinate transformation: moved, then turned about the Z axis.
+        [Fact]
+        public void TransformationMovesThenTurnsTheCoordinates()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Map("WgtGrp", "ItemNo", "LCG", "TCG", "VCG");
+                s.Tab("Grp\tNo\tLCG\tTCG\tVCG", "110\t1\t5\t1\t2");
+                s.Form.TransRegRB.Checked = true;
+                s.Form.Trans_DX.Text = "10";
+                s.Form.Trans_DZ.Text = "1";
+                s.Form.Trans_RotZ.Text = "90";
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "1 -1 15 3" }, ImportScene.Rows("ItemNo, LCG, TCG, VCG"));
             }
         }
     }

@@ -28,6 +28,9 @@ namespace Tests.SmartImport
             Directory.CreateDirectory(Dir);
             Window.MakeProject(Project);
             Sql(Database + "_Log", "DELETE FROM ITEM WHERE ProjectID = @p0");
+            // The program's state of a new start, which earlier tests' imports changed.
+            Util.ShipConstructorImport = Util.CreoImport = false;
+            Util.GUIDField = "ItemNo";
             _window = new Window(Project);
 
             Form.rbShipConstructor.Checked = Form.rbCreo.Checked = Form.rbFulcrumXML.Checked = false;
@@ -145,6 +148,13 @@ namespace Tests.SmartImport
         {
             Form.openFileDialog1.FileName = path;
             Call("openFileDialog1_FileOk");
+        }
+
+        // A tab-delimited file of the given lines (the first the header), chosen for the import.
+        public void Tab(params string[] lines)
+        {
+            Form.rbTabDelim.Checked = true;
+            Browse(File("items" + Guid.NewGuid().ToString("N") + ".txt", string.Join("\n", lines) + "\n"));
         }
 
         // A mapping definition as "Open definition..." loads it: one line per file column, each

@@ -345,9 +345,8 @@ namespace SmartImport.Importer {
 				}
 			}// end if
 
-			// Sums are kept in file units and converted once here. CGs are weighted means, so they
-			// scale by the length factor alone, and weights by the mass factor alone.
-			decimal LengthUnitMultiplierUsed = (decimal)ImportFormat.ImportLengthUnitConverter.Multiplier;
+			// The report is in the units of the file. The CGs are read in them; the weights, which
+			// the formatting gives in kilograms, are turned back into them here.
 			decimal MassUnitMultiplierUsed = (decimal)ImportFormat.ImportMassUnitConverter.Multiplier;
 
 			StringBuilder repText = new StringBuilder();
@@ -358,9 +357,6 @@ namespace SmartImport.Importer {
 			decimal totalWeight = 0;
 
 			cumWeight *= MassUnitMultiplierUsed;
-			totalVCG *= LengthUnitMultiplierUsed;
-			totalLCG *= LengthUnitMultiplierUsed;
-			totalTCG *= LengthUnitMultiplierUsed;
 
 			if (dupWeight != null)
 			{
@@ -368,10 +364,6 @@ namespace SmartImport.Importer {
 				// The grand total includes duplicates, and a zero total gives only the zero weight
 				// line with no CoG.
 				totalWeight = cumWeight + dupWeight.Value;
-
-				totalVCGMWeight *= LengthUnitMultiplierUsed;
-				totalLCGMWeight *= LengthUnitMultiplierUsed;
-				totalTCGMWeight *= LengthUnitMultiplierUsed;
 			}
 
 			if (Util.IsZero(totalWeight)) {
