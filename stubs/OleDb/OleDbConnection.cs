@@ -43,6 +43,19 @@ namespace System.Data.OleDb
             else if (!IO.File.Exists(AccessFile)) throw new IO.FileNotFoundException("Could not find file '" + AccessFile + "'.", AccessFile);
         }
 
+        /// <summary>The tables of an Access file (TABLE_NAME, TABLE_TYPE), for the schema of tables
+        /// only.</summary>
+        public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
+        {
+            if (AccessFile == null || schema != OleDbSchemaGuid.Tables) throw new NotSupportedException("Only the tables of an Access file are listed here.");
+            var tables = new DataTable();
+            tables.Columns.Add("TABLE_NAME");
+            tables.Columns.Add("TABLE_TYPE");
+            foreach (string name in MdbTools.Tables(AccessFile))
+                tables.Rows.Add(name, "TABLE");
+            return tables;
+        }
+
         public void Close() => Sql?.Close();
 
         public void Dispose() => Sql?.Dispose();

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -433,6 +434,25 @@ namespace Tests.SmartImport
                 s.Click(s.Form.btnImport);
 
                 Assert.Equal(new[] { "1 -1 15 3" }, ImportScene.Rows("ItemNo, LCG, TCG, VCG"));
+            }
+        }
+
+        // An Access file (a small Jet file made for the tests, read through mdbtools): the table
+        // chosen from those the file lists, its columns mapped in order.
+        [Fact]
+        public void AccessTableIsImportedByItsColumnsInOrder()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Form.rbAccess.Checked = true;
+                s.Map("WgtGrp", "ItemNo", "Description", "UnitWeight", "LCG");
+                string file = Path.Combine(s.Dir, "items.mdb");
+                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(ImportScene).Assembly.Location), "..", "..", "..", "SmartImport", "WeightItems.mdb"), file);
+                s.Browse(file);
+                Assert.Equal("Weight items", s.Form.accessTablesCB.Text);
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "110 1 Keel 1500 10", "200 2 Engine 800.5 0" }, ImportScene.Rows("WgtGrp, ItemNo, Description, Weight, LCG"));
             }
         }
     }

@@ -496,6 +496,27 @@ namespace SmartImport.Forms
                 InitializeNavigation(1);
                 tcSheets.SelectedIndex = 0;
             }
+            // An Access file lists its tables to choose from, as a workbook lists its sheets.
+            if (rbAccess.Checked)
+            {
+                accessTablesCB.Items.Clear();
+                string provider = path.EndsWith("mdb", StringComparison.InvariantCultureIgnoreCase) ? Readers.AccessReaderMdb.Provider : Readers.AccessReaderAccdb.Provider;
+                try
+                {
+                    using (var conn = new System.Data.OleDb.OleDbConnection("Provider=" + provider + ";Data Source=" + path))
+                    {
+                        conn.Open();
+                        foreach (DataRow table in conn.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" }).Rows)
+                            accessTablesCB.Items.Add(table["TABLE_NAME"]);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    GUIOutput.Log(this, "Unable to list the tables of " + path + ": " + ex.Message, true);
+                }
+                if (accessTablesCB.Items.Count > 0)
+                    accessTablesCB.SelectedIndex = 0;
+            }
             // This runs as well as the spreadsheet branch above, not instead of it.
             if (rbFulcrumXML.Checked)
             { 
