@@ -29,6 +29,7 @@ namespace Tests.SmartImport
 
                 Assert.Equal(new[] { "110 1 Keel 1500 10 0 0.5", "200 2 Engine 800.5 20 -1 2" },
                     ImportScene.Rows("WgtGrp, ItemNo, Description, Weight, LCG, TCG, VCG"));
+                Assert.Contains("2 items read from import file.", s.Messages.Last());
             }
         }
 

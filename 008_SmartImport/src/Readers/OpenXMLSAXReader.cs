@@ -197,7 +197,8 @@ namespace SmartImport.Readers
             {
                 while (reader.Read())
                 {
-                    if (reader.ElementType == typeof(Row))
+                    // The reader meets each row twice, at its start and at its end.
+                    if (reader.ElementType == typeof(Row) && reader.IsStartElement)
                     {
                         numRows++;
                     }
