@@ -270,6 +270,8 @@ namespace SmartImport
                 for (int i = 0; i < Table.Rows.Count; i++)
                 {
                     DataRow row = Table.Rows[i];
+                    // Items that came from elsewhere have no GUID; they are not duplicates.
+                    if (row[Util.GUIDField].ToString() == "") continue;
                     XMLKeys.Add(row[Util.GUIDField].ToString(), row["WgtGrp"].ToString());
                 }
             }

@@ -219,12 +219,14 @@ namespace Tests.SmartImport
         }
 
         // Fulcrum XML: parts matched to items by their GUID are updated, the others inserted; the
-        // items listed under DeletedItems are deleted. The preview of each import is accepted.
+        // items listed under DeletedItems are deleted; items from elsewhere (no GUID) stay. The
+        // preview of each import is accepted.
         [Fact]
         public void FulcrumXmlUpdatesByGuidAndDeletesTheListedItems()
         {
             using (var s = new ImportScene())
             {
+                Window.Sql("INSERT INTO ITEM (ProjectID, WgtGrp, ItemNo, UnitWeight, Weight) VALUES (@p0, '300', '1', 1, 1), (@p0, '300', '2', 1, 1)", ImportScene.Project);
                 s.Form.rbFulcrumXML.Checked = true;
                 s.Map(FulcrumMapping);
                 s.Browse(s.File("first.xml", Fulcrum(
@@ -238,8 +240,9 @@ namespace Tests.SmartImport
                     "<DeletedItems><PartID>g2</PartID></DeletedItems>")));
                 s.Click(s.Form.btnImport);
 
-                Assert.Equal(new[] { "112 A1 Plate 150 12 g1", "241 B1 Pump 300 30 g3", "241 B2 Valve 5 31 g4" },
+                Assert.Equal(new[] { "112 A1 Plate 150 12 g1", "241 B1 Pump 300 30 g3", "241 B2 Valve 5 31 g4", "300 1  1  ", "300 2  1  " },
                     ImportScene.Rows("WgtGrp, ItemNo, Description, Weight, LCG, C05"));
+                Assert.DoesNotContain(s.Messages, m => m.StartsWith("Duplicate GUID"));
                 Assert.Contains("1 items will be inserted." + Environment.NewLine + "1 items will be updated." + Environment.NewLine + "1 items will be deleted.", s.Form.txtLog.Text);
             }
         }
