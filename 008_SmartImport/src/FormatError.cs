@@ -147,9 +147,15 @@ namespace SmartImport
             _recError = (FormatError)error.MemberwiseClone();
         }
 
+        /// <summary>
+        /// The error kept for the summary, handed over once, so that the next import starts
+        /// without it.
+        /// </summary>
         public static FormatError GetRecError()
         {
-            return _recError ?? new FormatError(ErrorType.NONE, "", 0, "", null);
+            FormatError error = _recError ?? new FormatError(ErrorType.NONE, "", 0, "", null);
+            _recError = null;
+            return error;
         }
 
         /// <summary>

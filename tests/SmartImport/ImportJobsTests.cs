@@ -333,7 +333,7 @@ namespace Tests.SmartImport
         }
 
         // The limits of the mapping: "Halt when exceeding limits" stops the import before anything is
-        // written, "Log items exceeding limits" imports and reports them.
+        // written, "Log items exceeding limits" imports and reports them, once.
         [Fact]
         public void ValuesOutsideTheMappingLimitsHaltOrAreLogged()
         {
@@ -350,6 +350,10 @@ namespace Tests.SmartImport
                 Assert.Equal(new[] { "1 10", "2 80" }, ImportScene.Rows("ItemNo, LCG"));
                 Assert.Contains("Row 2: Value 80 of field LCG is outside its limits.", s.Form.txtLog.Text);
                 Assert.Contains("Limits exceeded for some values.", s.Messages.Last());
+
+                s.Form.cbNoLimits.Checked = true;
+                s.Click(s.Form.btnImport);
+                Assert.DoesNotContain("Limits exceeded", s.Messages.Last());
             }
         }
 
