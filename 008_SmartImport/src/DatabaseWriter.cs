@@ -263,19 +263,17 @@ namespace SmartImport
             DataSet dataSet = new DataSet();
             adapter.Fill(dataSet, DB_table);
             DataTable Table = dataSet.Tables[DB_table];
-            // Add throws on the first duplicate GUID. The loop stops there, so XMLKeys holds only
-            // the rows read before that point.
-            try
+            // A GUID found again is reported once, after the loop; the rows after it still count.
+            bool duplicate = false;
+            for (int i = 0; i < Table.Rows.Count; i++)
             {
-                for (int i = 0; i < Table.Rows.Count; i++)
-                {
-                    DataRow row = Table.Rows[i];
-                    // Items that came from elsewhere have no GUID; they are not duplicates.
-                    if (row[Util.GUIDField].ToString() == "") continue;
-                    XMLKeys.Add(row[Util.GUIDField].ToString(), row["WgtGrp"].ToString());
-                }
+                DataRow row = Table.Rows[i];
+                // Items that came from elsewhere have no GUID; they are not duplicates.
+                if (row[Util.GUIDField].ToString() == "") continue;
+                if (XMLKeys.ContainsKey(row[Util.GUIDField].ToString())) { duplicate = true; continue; }
+                XMLKeys.Add(row[Util.GUIDField].ToString(), row["WgtGrp"].ToString());
             }
-            catch (Exception)
+            if (duplicate)
             {
                 string s = String.Format("Duplicate GUID in field {0}", Util.GUIDField);
                 GUIOutput.Log(form, s, true);

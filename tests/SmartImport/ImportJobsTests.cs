@@ -267,12 +267,13 @@ namespace Tests.SmartImport
 
         // ShipConstructor TSV with its file of deleted items: items are matched by ItemNo (an item
         // may change weight group), those of the deleted file removed; the preview is accepted.
+        // An ItemNo that two items share is reported, and the items after it are still matched.
         [Fact]
         public void ShipConstructorTsvUpdatesByItemNoAndDeletesItsDeletedItems()
         {
             using (var s = new ImportScene())
             {
-                foreach (string item in new[] { "'111', 'P1'", "'111', 'P2'", "'241', 'P3'" })
+                foreach (string item in new[] { "'100', '1'", "'101', '1'", "'111', 'P1'", "'111', 'P2'", "'241', 'P3'" })
                     Window.Sql("INSERT INTO ITEM (ProjectID, WgtGrp, ItemNo, UnitWeight, Weight) VALUES (@p0, " + item + ", 1, 1)", ImportScene.Project);
                 s.Form.rbShipConstructor.Checked = true;
                 s.Form.PreViewImport.Checked = true;
@@ -281,7 +282,8 @@ namespace Tests.SmartImport
                 s.Form.TSVDeletedItemsTextBox.Text = s.File("deleted.tsv", "Name\nP2\n");
                 s.Click(s.Form.btnImport);
 
-                Assert.Equal(new[] { "112 P1 Plate 20 40", "241 P3  1 1", "241 P4 Pipe 3 3" }, ImportScene.Rows("WgtGrp, ItemNo, Description, UnitWeight, Weight"));
+                Assert.Equal(new[] { "100 1  1 1", "101 1  1 1", "112 P1 Plate 20 40", "241 P3  1 1", "241 P4 Pipe 3 3" }, ImportScene.Rows("WgtGrp, ItemNo, Description, UnitWeight, Weight"));
+                Assert.Equal(2, s.Messages.Count(m => m == "Duplicate GUID in field ItemNo"));
                 Assert.Contains("1 items will be inserted." + Environment.NewLine + "1 items will be updated." + Environment.NewLine + "1 items will be deleted.", s.Form.txtLog.Text);
             }
         }
