@@ -542,7 +542,7 @@ namespace SmartImport.Exporters
         /// <summary>
         /// Format header fields for printing.
         /// </summary>
-        /// <param name="delim">Character delimiter.</param>
+        /// <param name="delim">Delimiter.</param>
         /// <returns>Header ready for printing.</returns>
         protected string MakeHeaders(string delim)
         {
