@@ -99,13 +99,16 @@ namespace Tests.SmartImport
             Assert.Equal(1750000m, Number(row[2]));
         }
 
-        // Fixed columns: each field at its From..To columns, numbers right-aligned with their decimals.
+        // Fixed columns: each field at its From..To columns, in any order of the lines, numbers
+        // right-aligned; no sign indicator chosen (as the registry's defaults leave it).
         [Fact]
         public void ExportToFlatFilePlacesEachFieldInItsColumns()
         {
             Form.rbNoDelim.Checked = true;
-            _window.Map("ItemNo", null, "1", "3");
+            foreach (RadioButton indicator in new[] { Form.rbNone, Form.rbX, Form.rbY, Form.rbZ, Form.rbPNone, Form.rbPX, Form.rbPY, Form.rbPZ })
+                indicator.Checked = false;
             _window.Map("WgtGrp", null, "5", "8");
+            _window.Map("ItemNo", null, "1", "3");
             _window.Map("Weight", null, "10", "17");
             Form.expWgtGrps.Checked = false;
             string file = Export(Form.rbExpFlat, "items.txt", "WgtGrp = '200'");
