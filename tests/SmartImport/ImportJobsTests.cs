@@ -266,7 +266,8 @@ namespace Tests.SmartImport
         }
 
         // ShipConstructor TSV with its file of deleted items: items are matched by ItemNo (an item
-        // may change weight group), those of the deleted file removed; the preview is accepted.
+        // may change weight group), those of the deleted file removed, those outside the CG bounds
+        // left out; the preview is accepted.
         // An ItemNo that two items share is reported, and the items after it are still matched.
         [Fact]
         public void ShipConstructorTsvUpdatesByItemNoAndDeletesItsDeletedItems()
@@ -277,14 +278,18 @@ namespace Tests.SmartImport
                     Window.Sql("INSERT INTO ITEM (ProjectID, WgtGrp, ItemNo, UnitWeight, Weight) VALUES (@p0, " + item + ", 1, 1)", ImportScene.Project);
                 s.Form.rbShipConstructor.Checked = true;
                 s.Form.PreViewImport.Checked = true;
-                s.Map("ItemNo", "WgtGrp", "Description", "UnitWeight", "NoOff");
-                s.Form.TSVImportFileTextBox.Text = s.File("parts.tsv", "Name\tSWBS\tDesc\tWeight\tQty\nP1\t112\tPlate\t40\t2\nP4\t241\tPipe\t3\t1\n");
+                s.Map("ItemNo", "WgtGrp", "Description", "UnitWeight", "NoOff", "LCG Maximum='50'");
+                s.Form.TSVImportFileTextBox.Text = s.File("parts.tsv", "Name\tSWBS\tDesc\tWeight\tQty\tX\n" +
+                    "P1\t112\tPlate\t40\t2\t10\nP4\t241\tPipe\t3\t1\t20\nP5\t241\tMast\t9\t1\t80\n");
                 s.Form.TSVDeletedItemsTextBox.Text = s.File("deleted.tsv", "Name\nP2\n");
                 s.Click(s.Form.btnImport);
 
+                // P5 lies outside the CG bounds that the mapping's LCG limits set.
+                Assert.Equal("50", s.Form.TSVMaxXTextBox.Text);
                 Assert.Equal(new[] { "100 1  1 1", "101 1  1 1", "112 P1 Plate 20 40", "241 P3  1 1", "241 P4 Pipe 3 3" }, ImportScene.Rows("WgtGrp, ItemNo, Description, UnitWeight, Weight"));
                 Assert.Equal(2, s.Messages.Count(m => m == "Duplicate GUID in field ItemNo"));
-                Assert.Contains("1 items will be inserted." + Environment.NewLine + "1 items will be updated." + Environment.NewLine + "1 items will be deleted.", s.Form.txtLog.Text);
+                Assert.Contains("1 items will be updated." + Environment.NewLine + "1 items will be deleted.", s.Form.txtLog.Text);
+                Assert.Contains("1 items inserted." + Environment.NewLine + "1 items updated.", s.Messages.Last());
             }
         }
 
