@@ -54,10 +54,11 @@ namespace Tests.SmartImport
         }
 
         // Closing saves the settings; the next start reads them back, the defaults of a new key
-        // included.
+        // included, and the transformation from the mapping definition last used.
         [Fact]
         public void SettingsAreSavedOnCloseAndReadOnTheNextStart()
         {
+            string definition = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "si-settings-" + Guid.NewGuid().ToString("N") + ".swi");
             Dictionary<string, object> saved;
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ImportKey))
                 saved = key.GetValueNames().ToDictionary(n => n, n => key.GetValue(n));
@@ -80,6 +81,11 @@ namespace Tests.SmartImport
                     form.CustomDelimiterExportTextBox.Text = "|";
                     form.exportUseProjectUnitsCheckBox.Checked = false;
                     form.itemNoAsKeyCheckBox.Checked = true;
+                    form.TransRegRB.Checked = true;     // the transformation goes with the definition
+                    form.Trans_DX.Text = "10";
+                    first.Map("LCG");
+                    form.saveFileDialog1.FileName = definition;
+                    first.Call("saveFileDialog1_FileOk", form.saveFileDialog1, new System.ComponentModel.CancelEventArgs());
                     form.Close();
                 }
                 using (var second = new Window(Project))
@@ -94,10 +100,13 @@ namespace Tests.SmartImport
                     Assert.Equal("project.xml", form.projectExportFile.Text);
                     Assert.Equal("|", form.CustomDelimiterExportTextBox.Text);
                     Assert.True(form.itemNoAsKeyCheckBox.Checked);
+                    Assert.True(form.TransRegRB.Checked);
+                    Assert.Equal("10", form.Trans_DX.Text);
                 }
             }
             finally
             {
+                System.IO.File.Delete(definition + ".xml");
                 Registry.CurrentUser.DeleteSubKeyTree(ImportKey, false);
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ImportKey))
                     foreach (var value in saved)
