@@ -95,9 +95,9 @@ namespace SmartImport.Meta
 
 
             var connectionString = ShipWeightDatabase.UseSQLUser
-                ? "Provider=MSOLEDBSQL19; DataTypeCompatibility=80; Use Encryption for Data=False;Database=" +
+                ? "Database=" +
                   wdb + ";Server=" + ImportForm.sServer + ";User id=" + ShipWeightDatabase.SQLUserId + ";Password=" + ShipWeightDatabase.SQLPassword + ";Connect Timeout=300"
-                : "Provider=MSOLEDBSQL;Database=" + wdb + ";Server=" + ImportForm.sServer + ";Integrated Security=SSPI;Connect Timeout=300";
+                : "Database=" + wdb + ";Server=" + ImportForm.sServer + ";Integrated Security=SSPI;Connect Timeout=300";
 
 
             var conn = new SqlConnection(connectionString);
