@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using SmartImport;
 using SmartImport.Format_Settings;
@@ -55,7 +54,6 @@ namespace Tests.SmartImport
             _window.Dispose();
             Directory.Delete(Dir, true);
         }
-
 
         public static void Sql(string database, string sql, params object[] values)
         {
