@@ -56,9 +56,8 @@ namespace Tests.SmartImport
             Assert.Equal(1, Window.Rows("SELECT * FROM CODE WHERE ProjectID = @p0", Copy).Rows.Count);
             Assert.Equal(4, Window.Rows("SELECT * FROM VARIABLE WHERE ProjectID = @p0", Copy).Rows.Count);
 
-            Form.ownProjectNameIP.Text = "";
-            Form.ownProjectNameIP.Text = Copy;
             _window.Click(_window.Get<Button>("projectDeleteButton"));
+            Assert.False(_window.Get<Button>("projectDeleteButton").Visible);
             Assert.Empty(Items(Copy));
             Assert.Equal(0, Window.Rows("SELECT * FROM SHIP WHERE ProjectID = @p0", Copy).Rows.Count);
             Assert.Equal(2, Items(Project).Length);

@@ -472,6 +472,7 @@ namespace SmartImport.Forms
             {
                 ProjectImporter.RemoveProject(ownProjectNameIP.Text);
                 GUIOutput.Log(this, String.Format("Project {0} deleted.", ownProjectNameIP.Text), true);
+                ownProjectNameIP_TextChanged(sender, e);
             }
             catch (Exception ex)
             {
@@ -479,7 +480,7 @@ namespace SmartImport.Forms
             }
         }
         /// <summary>
-        /// The abort button is there while the project is imported.
+        /// The abort button is there while the project is imported; then the name is taken.
         /// </summary>
         private void importProjectIP_Click(object sender, EventArgs e)
         {
@@ -487,6 +488,7 @@ namespace SmartImport.Forms
             RollbackProjectImport.Visible = true;
             ProjectImporter.ImportTables(xmlProjectFile.Text, this);
             RollbackProjectImport.Visible = false;
+            ownProjectNameIP_TextChanged(sender, e);
         }
         private void TSVDeleteBrowse_Click(object sender, EventArgs e)
         {
