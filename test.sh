@@ -12,7 +12,7 @@ start_standins
 
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 out=$(mktemp)
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow 2>&1 | tee "$out"
+timeout 1800 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow 2>&1 | tee "$out"
 summary=$(grep -E 'Total: [0-9]+' "$out" | tail -1)
 rm -f "$out"
 num() { echo "$summary" | sed -n "s/.*$1: \([0-9]*\).*/\1/p"; }
