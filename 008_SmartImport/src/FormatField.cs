@@ -781,7 +781,12 @@ namespace SmartImport
 
         public string GetValue(string strField, string strValue, int i, ref FormatError ferror)
         {
-            ferror.Value = strValue;
+            // An error raised by an earlier field of the row keeps its field and value.
+            if (ferror.GetErrorType() == FormatError.ErrorType.NONE)
+            {
+                ferror.Field = strField;
+                ferror.Value = strValue;
+            }
             MappingView mvu = MappingView.Instance(Form);
             MappingView.MappingViewItem mvi = mvu[i];
             if (mvi == null)

@@ -170,7 +170,7 @@ namespace Tests.SmartImport
                 var report = Application.OpenForms.OfType<global::SmartImport.Importer.TestImportReportForm>().Single();
                 var tree = report.Controls.OfType<TreeView>().Single();
                 Assert.Equal(new[] { "INVALIDNUMBER (1)", "FILEDUPLICATEITEM (1)" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                Assert.Equal(new[] { "Row 2: Invalid number '0' in field LCG.", "Row 3: Item 2002 is in the import file more than once (also at row 2)." },
+                Assert.Equal(new[] { "Row 2: Invalid number 'X' in field LCG.", "Row 3: Item 2002 is in the import file more than once (also at row 2)." },
                     tree.Nodes.Cast<TreeNode>().Select(n => n.Nodes[0].Text));
                 string text = report.Controls.OfType<TextBox>().Single().Text;
                 Assert.Contains("Weight:\t2.00", text);
@@ -181,15 +181,19 @@ namespace Tests.SmartImport
         }
 
         // "Abort import" during a batch import: the batches written stay, the open one is rolled
-        // back in the project and the log database, and no more are written.
-        [Fact]
-        public void AbortRollsBackTheOpenBatchAndStops()
+        // back in the project and the log database, and no more are written; also after the pass
+        // that adds assemblies from column 'AorP'.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AbortRollsBackTheOpenBatchAndStops(bool assemblies)
         {
             using (var s = new ImportScene())
             {
                 s.Map("WgtGrp", "ItemNo", "UnitWeight");
                 s.Form.rbTabDelim.Checked = true;
                 s.Form.cbLog.Checked = s.Form.cbBatch.Checked = true;
+                s.Form.updateWorkBreakdownStructureCheckBox.Checked = assemblies;
                 s.Form.BatchSize.Text = "2";
                 s.Browse(s.File("items.txt", "Grp\tNo\tKg\n110\t1\t1\n110\t2\t2\n110\t3\t3\n110\t4\t4\n110\t5\t5\n"));
                 // The click is due once the second batch starts and comes at the first moment the
@@ -207,6 +211,22 @@ namespace Tests.SmartImport
                 Assert.Equal(new[] { "110 1", "110 2" }, ImportScene.Rows("WgtGrp, ItemNo"));
                 Assert.Equal(new[] { "110 1", "110 2" }, ImportScene.Rows("WgtGrp, ItemNo", "ITEM", ImportScene.Database + "_Log"));
                 Assert.Contains("Import aborted by user.", s.Form.txtLog.Text);
+            }
+        }
+
+        // A value that is no number is imported as 0, and the log names its field and the value
+        // the file holds.
+        [Fact]
+        public void InvalidNumberIsLoggedWithItsFieldAndValue()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Map("WgtGrp", "ItemNo", "UnitWeight", "LCG", "VCG");
+                s.Tab("Grp\tNo\tKg\tLCG\tVCG", "110\t1\t1\t2\t1", "110\t2\t1\tabc\t1");
+                s.Click(s.Form.btnImport);
+
+                Assert.Equal(new[] { "110 1 2 1", "110 2 0 1" }, ImportScene.Rows("WgtGrp, ItemNo, LCG, VCG"));
+                Assert.Contains("Row 2: Invalid number 'abc' in field LCG.", s.Form.txtLog.Text);
             }
         }
 

@@ -149,5 +149,26 @@ namespace Tests.SmartImport
             Assert.Equal("C04 FieldTitle=Paint", Lines(Header.FieldTitle)[5]);
             Assert.Equal("Paint", Window.Rows("SELECT Title FROM CODETYPE WHERE ProjectID = @p0 AND CodeType = 'C04'", Project).Rows[0][0]);
         }
+
+        // Another sheet chosen in the sheet tabs: the preview shows its columns.
+        [Fact]
+        public void AssistantPreviewShowsTheChosenSheet()
+        {
+            string file = Path.Combine(_dir, "sheets.xlsx");
+            var book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            book.CreateSheet("Notes").CreateRow(0).CreateCell(0).SetCellValue("Read me");
+            var top = book.CreateSheet("Hull").CreateRow(0);
+            string[] headers = { "Wgt Grp", "Desc", "Mass" };
+            for (int c = 0; c < headers.Length; c++)
+                top.CreateCell(c).SetCellValue(headers[c]);
+            using (var stream = File.Create(file))
+                book.Write(stream);
+
+            Form.openFileDialog1.FileName = file;
+            _window.Call("openFileDialog1_FileOk", Form.openFileDialog1, new CancelEventArgs());
+            Form.tcSheets.SelectedIndex = 1;
+            _window.Click(Form.bSelectSheet);
+            Assert.Equal(headers, Form.excelImportDataGridView.Columns.Cast<DataGridViewColumn>().Take(3).Select(c => c.HeaderText));
+        }
     }
 }

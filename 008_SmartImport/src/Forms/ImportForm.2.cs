@@ -193,6 +193,8 @@ namespace SmartImport.Forms
                 // the sheet name.
                 CurrentImport.ReadHeadersAndSheet(tcSheets.TabPages[tcSheets.SelectedIndex].Text.Trim(('$')));
                 excelImportDataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                // The grid keeps the columns it made for the table unless it lets go of it first.
+                excelImportDataGridView.DataSource = null;
                 excelImportDataGridView.DataSource = CurrentImport.ExcelSheet;
                 excelImportDataGridView.Update();
                 listWorksheet.Text = tcSheets.TabPages[tcSheets.SelectedIndex].Text.Trim(('$'));

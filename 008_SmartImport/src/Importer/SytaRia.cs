@@ -479,7 +479,10 @@ namespace SmartImport.Importer
 					// with a separate reader.
 					if (form.updateWorkBreakdownStructureCheckBox.Checked)
 					{
+						// The items are imported in the batches chosen, not in UpdateWBS's one.
+						int batchSize = Util.BatchSize;
 						UpdateWBS(file);
+						Util.BatchSize = batchSize;
 					}
 
 					Util.GetPosts_new(form, true);

@@ -238,7 +238,7 @@ namespace SmartImport.Importer {
 								if (headerIndex < fileFieldVals.Count) {
 									ferror.Row = RowNumber;
 									ferror.Field = mv[headerIndex, MappingView.Header.FieldTitle];
-									ferror.Value = weight;
+									ferror.Value = fileFieldVals[headerIndex] ?? "";
 									_reportForm.AddErrorToTree(ferror);
 									GUIOutput.Log(form, ferror);
 									// Reported once, at the field that raised it; an abort still
