@@ -57,7 +57,7 @@ namespace LormeNix.ExportData
             if (strRS == "_CHECK_")
             {
                 strRS = RepReader.ReadLine();
-                while (strRS != "_SCRIPT_")
+                while (strRS != null && strRS != "_SCRIPT_")
                 {
                     if (Array.IndexOf(ItemNos, strRS) > -1)
                     {
