@@ -81,7 +81,7 @@ public class ShipCodeCalculator
 		sSQL1="UPDATE ITEM SET " + CCol + " = convert(nvarchar,convert(decimal(18," + m_iDec + "),round(";
 
         if (CalcString.StartsWith("=")) CalcString = CalcString.Remove(0, 1);
-			while (Posit>0)
+			while (Posit>-1)
 			{
                
 					Posit=CalcString.IndexOfAny(splits,0) ;
@@ -135,7 +135,8 @@ public class ShipCodeCalculator
 			
 				if(ip>-1)
 				{
-					ps2 = ps.Substring (ps.IndexOf("[C"),5) ;
+					int ie = ps.IndexOf("]", ip);
+					ps2 = ie > -1 ? ps.Substring(ip, ie - ip + 1) : ps.Substring(ip);
                     ps3 = " case when isnumeric(" + ps2 + ")=1 then convert(real," + ps2 + ") else 0 end ";
 					ps1 = ps.Replace (ps2 ,ps3 );
 				}

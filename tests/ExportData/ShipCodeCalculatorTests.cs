@@ -5,7 +5,8 @@ namespace Tests.ExportData
 {
     public class ShipCodeCalculatorTests
     {
-        // C05 takes a code's property, C06 only item columns, C07 has no formula. RecalcCodes finds
+        // C05 takes a code's property, C06 only item columns (C08 with a sign after an operator),
+        // C07 has no formula. RecalcCodes finds
         // the server through the registry (ServerName, written by start_standins).
         [Theory]
         [InlineData(true, "2000.000", "1.000", "0.500")]
@@ -18,6 +19,7 @@ namespace Tests.ExportData
             StandIn.Exec(StandIn.ProjectDb, codeType, project, "C05", "=[C01].[Factor]*[Weight]");
             StandIn.Exec(StandIn.ProjectDb, codeType, project, "C06", "=[Weight]/1000");
             StandIn.Exec(StandIn.ProjectDb, codeType, project, "C07", "");
+            StandIn.Exec(StandIn.ProjectDb, codeType, project, "C08", "=[Weight]/-1000");
             StandIn.Exec(StandIn.ProjectDb, "INSERT INTO CODE (ProjectID, CodeType, CodeID, Factor) VALUES (@p0, 'C01', 'A', 2)", project);
             string item = "INSERT INTO ITEM (ProjectID, WgtGrp, ItemNo, Weight, C01, C07) VALUES (@p0, '100', @p1, @p2, @p3, 'keep')";
             StandIn.Exec(StandIn.ProjectDb, item, project, "1", 1000, "A");
@@ -25,8 +27,8 @@ namespace Tests.ExportData
 
             new ShipCodeCalculator().RecalcCodes(StandIn.ProjectDb, si, project);
 
-            var rows = StandIn.Rows(StandIn.ProjectDb, "SELECT C05, C06, C07 FROM ITEM WHERE ProjectID = @p0 ORDER BY ItemNo", project);
-            Assert.Equal(new[] { c05 + " " + c06 + " keep", " " + c06Unmatched + " keep" }, rows.Select(r => string.Join(" ", r)));
+            var rows = StandIn.Rows(StandIn.ProjectDb, "SELECT C05, C06, C07, C08 FROM ITEM WHERE ProjectID = @p0 ORDER BY ItemNo", project);
+            Assert.Equal(new[] { c05 + " " + c06 + " keep -" + c06, " " + c06Unmatched + " keep -" + c06Unmatched }, rows.Select(r => string.Join(" ", r)));
         }
     }
 }
