@@ -1599,6 +1599,7 @@ namespace Edit
             {
                 return false;
             }
+            fEnableUpdateOnModelChange = false;
             foreach(EntityNet section in entityList)
             {
                 if(section != null)
@@ -1613,6 +1614,7 @@ namespace Edit
                     }
                 }
             }
+            fEnableUpdateOnModelChange = true;
             return true;
         }
 
