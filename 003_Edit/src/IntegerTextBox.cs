@@ -34,9 +34,9 @@ namespace Edit
             {
                 // negative sign is OK
             }
-            else if (e.KeyChar == '\b')
+            else if (e.KeyChar == '\b' || e.KeyChar == '\x01' || e.KeyChar == '\x03' || e.KeyChar == '\x16' || e.KeyChar == '\x18')
             {
-                // Backspace key is OK
+                // Backspace, select all, copy, paste and cut keys are OK
             }
             else
             {
