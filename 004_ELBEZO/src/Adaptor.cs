@@ -386,7 +386,7 @@ namespace ELBEZO
 		}
 		public void Scale(T2DDg ratios, PointDg center)
 		{
-			for (byte i=0; i<3; ++i)
+			for (byte i=0; i<2; ++i)
 				m_range[i].Scale(ratios[i], center[i]);
 		}
 
@@ -446,9 +446,9 @@ namespace ELBEZO
 		public PointVsSolidLocation_DG GetPointLocation(PointDg point, double tolerance)
 		{
 			// The tests run in order: outside, then strict interior, then the boundary class.
-			if(!IsIn(point)) 
+			if(!IsIn(point, tolerance)) 
 				return PointVsSolidLocation_DG.Outside;
-			if(IsInOpen(point))
+			if(IsInOpen(point, tolerance))
 				return PointVsSolidLocation_DG.Open;
 			RangeLocation[] locations = new RangeLocation[3];
 			for(byte i = 0; i< 3; ++i)
