@@ -78,7 +78,7 @@ namespace ELBEZO
       // of the path (within its last five characters).
       if (!Environment.Is64BitProcess &&
         //если идет работа в 32-хразрядном процессе
-        m_strBinPath.IndexOf(@"x86") < m_strBinPath.Length - 5)
+        m_strBinPath.LastIndexOf(@"x86") < m_strBinPath.Length - 5)
         m_strBinPath += @"x86\";
       return m_strBinPath;
     }
