@@ -167,7 +167,7 @@ public partial class ELBEZO : System.Windows.Forms.UserControl
 		string strElbezoLoc = "<OCXPATH>";
 		if (m_strModelPathDesign.StartsWith(strElbezoLoc))
 		{
-			string strSuffix = m_strModelPathDesign.Replace(strElbezoLoc, string.Empty);
+			string strSuffix = m_strModelPathDesign.Replace(strElbezoLoc, string.Empty).TrimStart('\\', '/');
 			return Path.Combine(strModPath, strSuffix);
 		}
 
@@ -688,7 +688,7 @@ public partial class ELBEZO : System.Windows.Forms.UserControl
 			return;
 		SaveFileDialog saveFileDialog1 = new SaveFileDialog();
 
-		saveFileDialog1.InitialDirectory = System.IO.Path.GetDirectoryName(ModelPath);
+		saveFileDialog1.InitialDirectory = string.IsNullOrEmpty(ModelPath) ? string.Empty : System.IO.Path.GetDirectoryName(ModelPath);
 		saveFileDialog1.FileName = System.IO.Path.GetFileName(ModelPath);
 		saveFileDialog1.Filter = "Model files (*.mdg)|*.mdg|(*.glm)|*.glm|STEP Files (*.stp,*step)|*.stp;*step|IGES Files (*.iges,*igs)|*.iges;*.igs|BREP Files (*.brep,*rle)|*.brep;*rle|CSFDB Files (*.csf,*.csfdb)|*.csf;*.csfdb|ACIS Files (*.sat)|*.sat|STL Files (*.stl)|*.stl|VRML Files(*.wrl,*vrml)|*.wrl;*.vrml}|CSV Files(*.csv)|*.csv|XYZ Files(*.xyz)|*.xyz||";
 		saveFileDialog1.FilterIndex = 1;
