@@ -505,10 +505,10 @@ namespace ELBEZO
 
             T2DDg offset = m_origin.GetOffsetVector(line.m_origin);
 
-            // The normal of this line times the offset, over the normal times the other direction,
-            // is the parameter along the other line: this line y=0, other origin (0,2), direction
-            // (0,-1) gives 2/1=2 and the point (0,0).
-            double param = normal.Product(offset) / scal;
+            // The negated normal of this line times the offset, over the normal times the other
+            // direction, is the parameter along the other line: this line y=0, other origin (0,2),
+            // direction (0,-1) gives -2/-1=2 and the point (0,0).
+            double param = -normal.Product(offset) / scal;
             pointIntersection = line.m_origin + param * line.m_direction;
             return LineVsLine2dLocation_DG.Intersection;
         }
@@ -536,9 +536,9 @@ namespace ELBEZO
                 paramOther = - 1E100; 
                 return loca;
             }
-            // Distances to each origin, so both values are never negative and carry no side.
-            paramThis = pointIntersection.Dist(m_origin);
-            paramOther = pointIntersection.Dist(line.m_origin);
+            // Signed positions along each line, so a point before an origin gives a negative value.
+            paramThis = this.GetPointPosition(pointIntersection);
+            paramOther = line.GetPointPosition(pointIntersection);
             return LineVsLine2dLocation_DG.Intersection;
         }
 
