@@ -578,7 +578,7 @@ namespace ELBEZO
 			// lines are not unique.
 			if (IsCollinear(line, tolerance))
 			{
-				PointVsLineLocation_DG pointLoc = GetPointLocation(line.m_origin);
+				PointVsLineLocation_DG pointLoc = GetPointLocation(line.m_origin, tolerance);
 				// For parallel lines the returned point is (0,0,0) and both parameters are 0, so
 				// callers must check the returned code before using them.
 				pointIntersection = new PointDg();
