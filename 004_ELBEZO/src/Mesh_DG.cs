@@ -307,8 +307,8 @@ namespace ELBEZO
     }
 
     /// <summary>
-    /// Walks a native list by position. A position of 0 marks the end, and Reset must run before
-    /// the first MoveNext.
+    /// Walks a native list by position. A position of 0 marks the end; the constructor calls Reset
+    /// so the walk starts at the head.
     /// </summary>
     internal class MeshEnum : IEnumerator
     {
@@ -316,29 +316,35 @@ namespace ELBEZO
         private IList_DG m_o;
 
         /// <summary>
-        /// Starts at 0, which MoveNext treats as finished, so without a Reset the enumeration is
-        /// empty.
+        /// Position of the current item; 0 means there is none.
         /// </summary>
         ulong m_pos;
+
+        ulong m_next;
 
         public MeshEnum(IList_DG o)
         {
             this.m_o = o;
+            Reset();
         }
 
         #region IEnumerator Members
 
         public bool MoveNext()
         {
-            // GetNext advances m_pos by ref. Current then reads at the new position, so each item
-            // comes from the position after a step, not the head itself.
-            m_o.GetNext(ref m_pos);
-            return m_pos != 0;
+            // m_pos takes the pending position, which Current reads; GetNext then advances
+            // m_next by ref, so the head itself is the first item.
+            m_pos = m_next;
+            if (m_pos == 0)
+                return false;
+            m_o.GetNext(ref m_next);
+            return true;
         }
 
         public void Reset()
         {
-            m_pos = m_o.GetHeadPosition();
+            m_pos = 0;
+            m_next = m_o.GetHeadPosition();
         }
 
         object IEnumerator.Current
