@@ -232,8 +232,8 @@ namespace ELBEZO
 		{
 			var iGen = new ObjGeneratorDg();
 			var ret = iGen.Create<IPlane_DG>();
-			ret.Origin = this.m_origin;
-			ret.Normal = this.m_normal;
+			ret.Origin = new PointDg(this.m_origin);
+			ret.Normal = new VectDg(this.m_normal);
 			return ret;
 		}
 
