@@ -300,8 +300,8 @@ namespace ELBEZO
 		/// </summary>
 		public bool IsNormal(PointDg pt)
 		{
-			// The product is compared without taking its absolute value.
-			return Product(pt) < 1e-10;
+			// The absolute value of the product is compared with the tolerance.
+			return Math.Abs(Product(pt)) < 1e-10;
 		}
 
 		/// <summary>
