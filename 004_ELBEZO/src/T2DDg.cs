@@ -302,15 +302,15 @@ namespace ELBEZO
 			}
 			cosine /= otherNorm;
 			cosine /= ownNorm;
-			// Cosines within 1E-10 of 1 or -1 return the same 1E+100 value. This also keeps
+			// Cosines within 1E-10 of 1 or -1 return 0 or pi. This also keeps
 			// Math.Acos from getting an argument pushed just past 1 by rounding.
 			if (cosine > 0.9999999999)
 			{
-				return 1E+100;
+				return 0.0;
 			}
 			if (cosine < -0.9999999999)
 			{
-				return 1E+100;
+				return Math.PI;
 			}
 			return Math.Acos(cosine);
 		}
