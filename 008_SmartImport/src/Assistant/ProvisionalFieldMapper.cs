@@ -72,8 +72,9 @@ namespace SmartImport.Assistant
             var possibleShipWeightField = handlableSWField.ToUpper();
             var possibleInputFileField = handlableInputFileField.ToUpper();
             // Either name may be a prefix of the other, e.g. "Desc" matches "Description". An
-            // empty input field matches every field.
-            if (possibleShipWeightField.StartsWith(possibleInputFileField) || possibleInputFileField.StartsWith(possibleShipWeightField))
+            // empty input field matches no field here.
+            if (possibleInputFileField.Length > 0 &&
+                (possibleShipWeightField.StartsWith(possibleInputFileField) || possibleInputFileField.StartsWith(possibleShipWeightField)))
             {
                 // Centre-of-gravity columns are skipped here, so "VCG_min" cannot be taken by VCG
                 // through the prefix rule and must match an alias exactly.
