@@ -128,11 +128,11 @@ namespace SmartImport.Assistant
                     for (int i = 1; i <= colCount; i++)
                     {
 
-                        range = (Range)ws.Cells[j, i];
+                        Range cell = (Range)ws.UsedRange.Cells[j, i];
 
                         // Text is the value as formatted and displayed, so previews show what the
                         // user sees in the sheet.
-                        string rttt = range.Text.ToString();
+                        string rttt = cell.Text.ToString();
 
                         dr[i - 1] = rttt;
 
@@ -147,7 +147,7 @@ namespace SmartImport.Assistant
 
         /// <summary>
         /// Returns s unchanged when unused; otherwise appends its digits plus one, or "1" when it
-        /// has none. "Name" becomes "Name1", "Col2" becomes "Col23".
+        /// has none, repeating until the name is unused. "Name" becomes "Name1", "Col2" becomes "Col23".
         /// </summary>
         private string MakeHeader(string s, DataColumnCollection dc)
         {
@@ -167,7 +167,7 @@ namespace SmartImport.Assistant
                 // A long run of digits can overflow Int32 and make Parse throw.
                 tempNumber = tempNumber == "" ? "1" : (Int32.Parse(tempNumber) + 1).ToString();
 
-                return String.Format("{0}{1}", s, tempNumber);
+                return MakeHeader(String.Format("{0}{1}", s, tempNumber), dc);
             }
         }
 
