@@ -24,6 +24,9 @@ namespace SmartImport.Assistant
 
         private Dictionary<string, SheetInfo> _sheetTables = new Dictionary<string, SheetInfo>();
 
+        // 1-based index of the first column of the sheet's used range.
+        private int _startCol = 1;
+
         public XlsxExcelPreview(string file)
         {
             FilePath = file;
@@ -100,9 +103,9 @@ namespace SmartImport.Assistant
                                 {
                                     var cell = (Cell)reader.LoadCurrentElement();
                                     var cellText = GetCellValue(cell, workbookPart);
-                                    // References are 1-based ("A1" is 1), so subtracting 1 gives
-                                    // the DataTable index. Cells beyond the columns are dropped.
-                                    var colIndex = GetColIndex(cell.CellReference) - 1;
+                                    // References are 1-based ("A1" is 1), so subtracting the first
+                                    // used column gives the DataTable index. Cells beyond the columns are dropped.
+                                    var colIndex = GetColIndex(cell.CellReference) - _startCol;
                                     if (colIndex >= 0 && colIndex < row.ItemArray.Length)
                                     {
                                         row[colIndex] = cellText;
@@ -179,6 +182,7 @@ namespace SmartImport.Assistant
         private int GetNumCols(WorksheetPart sheet)
         {
             int numCols = 0;
+            _startCol = 1;
             using (OpenXmlReader reader = OpenXmlReader.Create(sheet))
             {
                 while (reader.Read())
@@ -223,6 +227,7 @@ namespace SmartImport.Assistant
             {
                 return 0;
             }
+            _startCol = startCi;
             return numCols;
         }
 
@@ -324,7 +329,13 @@ namespace SmartImport.Assistant
             {
                 e = (int.Parse(e) + 1).ToString();
             }
-            return string.Format("{0}{1}", s, e);
+            var name = string.Format("{0}{1}", s, e);
+            while (dc.Contains(name))
+            {
+                e = (int.Parse(e) + 1).ToString();
+                name = string.Format("{0}{1}", s, e);
+            }
+            return name;
         }
 
         public override void ReadHeadersAndSheet(string sheetName)
