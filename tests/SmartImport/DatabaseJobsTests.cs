@@ -84,18 +84,20 @@ namespace Tests.SmartImport
         // fields of the code the item has (only items with such a code), in metres and tonnes for
         // SI, in feet and pounds for US; in ITEM and in the playground.
         [Theory]
-        [InlineData(true, "C02: , 15.25, 12.4 C03: 12.5, 48, 3.5")]
-        [InlineData(false, "C02: , 50.0328083989, 40.6824146982 C03: 27.5577827731, 105.8218858487, 7.7161791765")]
+        [InlineData(true, "C02: , 15.25, 12.4 C03: 12.5, 48, 3.5 C04: -91, -10.5, -4.8")]
+        [InlineData(false, "C02: , 50.0328083989, 40.6824146982 C03: 27.5577827731, 105.8218858487, 7.7161791765 C04: -298.5564304462, -34.4488188976, -15.7480314961")]
         public void CalculateAllCodesInSiAndUsUnits(bool si, string expected)
         {
+            // An operator right after another: the sign of a negative factor.
+            Window.Sql("INSERT INTO CODETYPE (ProjectID, CodeType, Title, Calculate, Format) VALUES (@p0, 'C04', 'Mirrored', '=[LCG]*-2', '')", Project);
             (si ? Form.rbSI : Form.rbUS).Checked = true;
             _window.Click(Form.btnCalcCodes);
 
             foreach (string table in new[] { "ITEM", "ITEM_TEMP" })
             {
-                DataRow[] rows = Window.Rows("SELECT C02, C03 FROM " + table + " WHERE ProjectID = @p0 ORDER BY WgtGrp", Project).Rows.Cast<DataRow>().ToArray();
+                DataRow[] rows = Window.Rows("SELECT C02, C03, C04 FROM " + table + " WHERE ProjectID = @p0 ORDER BY WgtGrp", Project).Rows.Cast<DataRow>().ToArray();
                 string Column(int c) => string.Join(", ", rows.Select(r => r[c] is string v && v != "" ? decimal.Parse(v, CultureInfo.InvariantCulture).ToString("0.##########", CultureInfo.InvariantCulture) : ""));
-                Assert.Equal(expected, "C02: " + Column(0) + " C03: " + Column(1));
+                Assert.Equal(expected, "C02: " + Column(0) + " C03: " + Column(1) + " C04: " + Column(2));
             }
         }
     }

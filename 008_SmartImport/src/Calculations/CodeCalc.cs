@@ -119,7 +119,7 @@ namespace SmartImport.Calculations
             {
                 CalcString = CalcString.Remove(0, 1);
             }
-            while (ztest > 0)
+            while (ztest > -1)
             {
                 ztest = CalcString.IndexOfAny(separators, 0);
                 if (ztest > -1)
