@@ -112,6 +112,10 @@ namespace SmartImport.Calculations
                         {
                             fieldToken += arrStr[i++];
                         }
+                        if (i >= arrStr.Length)
+                        {
+                            return false;
+                        }
                         fieldToken += arrStr[i]; // Copy field end token as well
 
                         // Rewrite to parser
