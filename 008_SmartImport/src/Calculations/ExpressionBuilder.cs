@@ -151,9 +151,14 @@ namespace SmartImport.Calculations
                         fieldToken = FieldStart.ToString();
                         // Copy characters until last character, or field end is reached
                         i++;
-                        while (arrStr[i] != FieldEnd)
+                        while ((i < arrStr.Length) && arrStr[i] != FieldEnd)
                         {
                             fieldToken += arrStr[i++];
+                        }
+                        if (i >= arrStr.Length)
+                        {
+                            // Expression syntax error
+                            return false;
                         }
                         fieldToken += arrStr[i]; // Copy field end token as well
 
@@ -177,12 +182,17 @@ namespace SmartImport.Calculations
                 {
                     fieldToken = arrStr[i].ToString();
                     i++;
-                    while ((i < arrStr.Length) && char.IsDigit(arrStr[i]))
+                    while ((i < arrStr.Length) && (char.IsDigit(arrStr[i]) || arrStr[i] == '.'))
                     {
                         fieldToken += arrStr[i++];
                     }
                     i--;    // Back up one pos or the last char is not handled
                     _expTokens.Add(fieldToken);
+                }
+                else if (!char.IsWhiteSpace(arrStr[i]))
+                {
+                    // Expression syntax error
+                    return false;
                 }
             }
             return true;
