@@ -57,6 +57,7 @@ namespace SmartImport.Data
             bgw = new BackgroundWorker();
             bgw.WorkerReportsProgress = true;
             bgw.DoWork += new DoWorkEventHandler(bgw_DoWork);
+            bgw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgw_RunWorkerCompleted);
             
             bgp = new BackgroundProgress(_form);
             bgw.ProgressChanged += new ProgressChangedEventHandler(bgp.ReportProgress);
@@ -73,6 +74,15 @@ namespace SmartImport.Data
         {
             // Start the import
             importer.StartImport();
+        }
+
+        static void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                form.txtLog.AppendText(e.Error.ToString() + System.Environment.NewLine);
+                MessageBox.Show(form, e.Error.Message);
+            }
         }
 
         /// <summary>
