@@ -415,8 +415,8 @@ namespace SmartImport
                 // XML and ShipConstructor imports match records by GUID. All other imports match
                 // by the composite key fields.
                 string key = data[Util.GUIDField].ToString();
-                // inserts and updates are keyed by CalcDataKey, not by the GUID, so for these
-                // imports only the XMLKeys check can match.
+                // For these imports inserts and updates are keyed by the GUID as well, so items
+                // repeated within the file also match.
                 if (XMLKeys.ContainsKey(key) || inserts.ContainsKey(key) || updates.ContainsKey(key))
                     dupl = true;
             }
@@ -559,7 +559,9 @@ namespace SmartImport
                 // Add missing key fields as empty strings
                 if (!data.ContainsKey(key))
                     data.Add(key, "");
-            string data_key = CalcDataKey();
+            string data_key = (form.rbFulcrumXML.Checked || Util.ShipConstructorImport)
+                              ? data[Util.GUIDField].ToString()
+                              : CalcDataKey();
 
             // In edit mode, weight fields missing from the import are filled from the existing
             // database row before the defaults below are applied. Otherwise the defaults would
@@ -613,18 +615,15 @@ namespace SmartImport
                     data.Add(SmartImport.Importer.ImportFactory.ImportTimeCode, form.sDate);
             }
 
-            // The project ID only gates this step. Once it matches, default code tuples from every
-            // entry in DefaultCodeIDs are added, and fields already present keep their values.
+            // Default code tuples from the current project's entry in DefaultCodeIDs are added,
+            // and fields already present keep their values.
             if (ShipWeightDatabase.DefaultCodeIDs.ContainsKey(data["ProjectID"].ToString()))
             {
-                foreach (List<Tuple<string, string>> tupleList in ShipWeightDatabase.DefaultCodeIDs.Values)
+                foreach (var tuple in ShipWeightDatabase.DefaultCodeIDs[data["ProjectID"].ToString()])
                 {
-                    foreach (var tuple in tupleList)
-                    {
-                        if (data.ContainsKey(tuple.Item1))
-                            continue;
-                        data.Add(tuple.Item1, tuple.Item2);
-                    }
+                    if (data.ContainsKey(tuple.Item1))
+                        continue;
+                    data.Add(tuple.Item1, tuple.Item2);
                 }
             }
 
@@ -720,7 +719,7 @@ namespace SmartImport
             // A null NoOff counts as 1. With NoOff 2, Factor 1, Length 3, Width 1 and UnitWeight
             // 12, the result is 12 / 6 = 2. If the product is zero, the value is returned
             // undivided.
-            decimal factor = (decimal)(sr["NoOff"] ?? 1) * (decimal)sr["Factor"] * (decimal)sr["Length"] * (decimal)sr["Width"];
+            decimal factor = (decimal)(sr["NoOff"] ?? 1m) * (decimal)sr["Factor"] * (decimal)sr["Length"] * (decimal)sr["Width"];
             if (!Util.IsZero(factor))
                 return (decimal)sr["UnitWeight"] / factor;
             return (decimal)sr["UnitWeight"];
@@ -773,7 +772,7 @@ namespace SmartImport
         {
             // For example, NoOff 2, Factor 1, Length 3, Width 1 and UnitWeight 4 give a Weight of
             // 24. The casts require every field to hold a decimal.
-            return (decimal)(sr["NoOff"] ?? 1)
+            return (decimal)(sr["NoOff"] ?? 1m)
                    * (decimal)sr["Factor"]
                    * (decimal)sr["Length"]
                    * (decimal)sr["Width"]
@@ -1074,11 +1073,11 @@ namespace SmartImport
             // call.
             Trans = null;
             LogTrans = null;
+            SqlConnection logConn = null;
 
             try
             {
                 bool needLogging = (DB_table.ToUpper() == "ITEM") && form.cbLog.Checked;
-                SqlConnection logConn = null;
                 if (needLogging)
                     logConn = new SqlConnection(ShipWeightDatabase.LogConnStr);
 
@@ -1132,10 +1131,12 @@ namespace SmartImport
             catch (System.Exception ex)
             {
                 GUIOutput.Message(form, ("Unable to update duplicates." + Environment.NewLine) + ex.Message + Environment.NewLine, "Duplicates update failed", MessageBoxButtons.OK);
-                if (Trans != null)
+                if (Trans != null && Trans.Connection != null)
                     Trans.Rollback();
-                if (LogTrans != null)
+                if (LogTrans != null && LogTrans.Connection != null)
                     LogTrans.Rollback();
+                if (logConn != null)
+                    logConn.Close();
                 return;
             }
         }
