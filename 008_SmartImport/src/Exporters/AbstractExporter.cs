@@ -135,9 +135,12 @@ namespace SmartImport.Exporters
 
                     TransformCoordinates(names, ref values);
 
-                    // The result of WriteRow is not checked. The progress bar and RowInd advance
-                    // even when a write fails.
-                    WriteRow(names, values);
+                    // A failed write ends the export and returns false, like an exception does.
+                    if (!WriteRow(names, values))
+                    {
+                        Form.exportProgressBar.Maximum = 0;
+                        return false;
+                    }
                     Form.exportProgressBar.PerformStep();
                     RowInd++;
                 }
