@@ -240,6 +240,7 @@ namespace SmartImport.Exporters
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message + Environment.NewLine + ex.StackTrace, "StreamExport");
+                        return false;
                     }
 
                     using (var reader = cmd.ExecuteReader())
