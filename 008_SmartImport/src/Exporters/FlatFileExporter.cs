@@ -52,9 +52,9 @@ namespace SmartImport.Exporters
                     if (ind.Trim() != "-" && ind.Trim() != "")
                     {
                         string[] tokens = ind.Split(new char[] { '-' });
-                        if( tokens.Length>0 )
+                        if( tokens.Length>0 && tokens[0].Length>0 )
                             data.NegInd = tokens[0][0];
-                        if (tokens.Length > 1)
+                        if (tokens.Length > 1 && tokens[1].Length > 0)
                             data.PosInd = tokens[1][0];
                     }
                     if (!int.TryParse(item[Format_Settings.MappingView.Header.Decimals], NumberStyles.Any, CultureInfo.InvariantCulture, out val))
