@@ -101,6 +101,7 @@ namespace SmartImport.Exporters
             }
             FetchFieldNames();
             conn.Close();
+            _projectWeightGroups = null;
             foreach (string wgtGrp in ProjectWeightGroups)
             {
                 if (!ExportWeightGroup(wgtGrp))
