@@ -36,11 +36,10 @@ namespace SmartImport.Exporters
             List<WgtGrpInfo> wgtGrpInfoTable = new List<WgtGrpInfo>();
 
             string ConStr = ShipWeightDatabase.UseSQLUser ? 
-                    @"Provider=MSOLEDBSQL19; DataTypeCompatibility=80; " +
-                    @"Use Encryption for Data=False;Database=" + sWDB + ";Server=" + ImportForm.sServer + ";" +
+                    @"Encrypt=False;Database=" + sWDB + ";Server=" + ImportForm.sServer + ";" +
                     @"User id=" + ShipWeightDatabase.SQLUserId + ";Password=" + ShipWeightDatabase.SQLPassword + ";" +
                     @"Connect Timeout=300" :
-                    @"Provider=MSOLEDBSQL;Database=" + sWDB + ";" +
+                    @"Database=" + sWDB + ";" +
                     @"Server=" + ImportForm.sServer + ";Integrated Security=SSPI;Connect Timeout=300";
 
 
@@ -57,28 +56,33 @@ namespace SmartImport.Exporters
                 cmd = new SqlCommand(string.Format(@"SELECT * FROM dbo.POST WHERE SystemID='{0}'", $"{WeightHierarchyReader.SystemID}".Replace("'", "''")));
                 cmd.Connection = conn;
             }
-            conn.Open();
-            SqlDataReader sqlData = cmd.ExecuteReader();
-
-            int postIdIndex = sqlData.GetOrdinal("sPostID");
-            int postNameIndex = sqlData.GetOrdinal("sPostName");
-            int postOverIndex = sqlData.GetOrdinal("sPostOver");
-            int sortIndex = sqlData.GetOrdinal("sSortOver");
-            int iconIndex = sqlData.GetOrdinal("sIcon");
-
-            while (sqlData.Read())
+            using (conn)
+            using (cmd)
             {
-                if (!sqlData.IsDBNull(postIdIndex))
+                conn.Open();
+                using (SqlDataReader sqlData = cmd.ExecuteReader())
                 {
-                    WgtGrpInfo wgtGrpInfo = new WgtGrpInfo()
+                    int postIdIndex = sqlData.GetOrdinal("sPostID");
+                    int postNameIndex = sqlData.GetOrdinal("sPostName");
+                    int postOverIndex = sqlData.GetOrdinal("sPostOver");
+                    int sortIndex = sqlData.GetOrdinal("sSortOver");
+                    int iconIndex = sqlData.GetOrdinal("sIcon");
+
+                    while (sqlData.Read())
                     {
-                        sPostID = sqlData.GetString(postIdIndex) == null ? "" : sqlData.GetString(postIdIndex),
-                        sPostName = sqlData.GetString(postNameIndex) == null ? "" : sqlData.GetString(postNameIndex),
-                        sPostOver = sqlData.GetString(postOverIndex) == null ? "" : sqlData.GetString(postOverIndex),
-                        sSort = sqlData.GetString(sortIndex) == null ? "" : sqlData.GetString(sortIndex),
-                        sIcon = sqlData.GetString(iconIndex) == null ? "" : sqlData.GetString(iconIndex)
-                    };
-                    wgtGrpInfoTable.Add(wgtGrpInfo);
+                        if (!sqlData.IsDBNull(postIdIndex))
+                        {
+                            WgtGrpInfo wgtGrpInfo = new WgtGrpInfo()
+                            {
+                                sPostID = sqlData.GetString(postIdIndex) == null ? "" : sqlData.GetString(postIdIndex),
+                                sPostName = sqlData.IsDBNull(postNameIndex) ? "" : sqlData.GetString(postNameIndex),
+                                sPostOver = sqlData.IsDBNull(postOverIndex) ? "" : sqlData.GetString(postOverIndex),
+                                sSort = sqlData.IsDBNull(sortIndex) ? "" : sqlData.GetString(sortIndex),
+                                sIcon = sqlData.IsDBNull(iconIndex) ? "" : sqlData.GetString(iconIndex)
+                            };
+                            wgtGrpInfoTable.Add(wgtGrpInfo);
+                        }
+                    }
                 }
             }
             return wgtGrpInfoTable;
