@@ -128,7 +128,7 @@ namespace SmartImport
             {
                 if (WeightMapped && Util.IsZero(value))
                 {
-                    _currentNoOf = 1;
+                    value = 1;
                 }
 
                 _currentNoOf = value;
@@ -147,7 +147,7 @@ namespace SmartImport
             {
                 if (WeightMapped && Util.IsZero(value))
                 {
-                    _currentFactor = 1;
+                    value = 1;
                 }
 
                 _currentFactor = value;
@@ -166,7 +166,7 @@ namespace SmartImport
             {
                 if (WeightMapped && Util.IsZero(value))
                 {
-                    _currentLength = 1;
+                    value = 1;
                 }
 
                 _currentLength = value;
@@ -185,7 +185,7 @@ namespace SmartImport
             {
                 if (WeightMapped && Util.IsZero(value))
                 {
-                    _currentWidth = 1;
+                    value = 1;
                 }
 
                 _currentWidth = value;
@@ -625,6 +625,9 @@ namespace SmartImport
             // Only the pairs present in both lists are used. Extra headers or values are ignored.
             int actualCount = Math.Min(fieldHeaders.Count, fieldValues.Count);
             var values = new List<string>(actualCount);
+            CurrentLCG = CurrentTCG = CurrentVCG = 0;
+            CurrentLCGMin = CurrentTCGMin = CurrentVCGMin = 0;
+            CurrentLCGMax = CurrentTCGMax = CurrentVCGMax = 0;
 
             for (int j = 0; j < actualCount; j++)
             {
@@ -641,8 +644,7 @@ namespace SmartImport
             }
 
             // Runs once per row after every field is parsed, because the transform needs LCG, TCG
-            // and VCG together. CG fields that are missing from this row keep whatever this
-            // instance last held.
+            // and VCG together. CG fields that are missing from this row count as 0.
             TransformCoordinates(fieldHeaders, ref values, actualCount);
             return values;
         }
