@@ -164,7 +164,7 @@ namespace SmartImport.Format_Settings
 				if (row >= _form.listView1.Items.Count) return;
 				MappingViewItem mvi = value;
 				_form.listView1.Items[row] = mvi.Li;
-				_form.listView2.Items[row] = mvi.Li;
+				_form.listView2.Items[row] = (ListViewItem)mvi.Li.Clone();
 			}
 		}
 		
@@ -331,7 +331,7 @@ namespace SmartImport.Format_Settings
 			// i.
 			for (int i = 0; i < _form.lbHeaders.Items.Count; i++)
 			{
-				MappingViewItem mvi = GetSWI_Item();
+				MappingViewItem mvi = new MappingViewItem(InitListViewItem(), _form);
 				Map map = _form.Mapping.Find(m => m.XLSHeader == i);
 				string dbField = "[Skip]";
 				string title = "[Skip]";
