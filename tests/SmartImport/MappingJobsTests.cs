@@ -135,6 +135,10 @@ namespace Tests.SmartImport
             Assert.Equal(1, Form.excelImportDataGridView.RowCount - (Form.excelImportDataGridView.AllowUserToAddRows ? 1 : 0));
             _window.Click(Form.bSelectSheet);
             Assert.Equal(new[] { "WgtGrp", "ItemNo", "Description", "UnitWeight", "LCG", "[Skip]" }, Lines());
+            // A mapped header, when chosen, shows its field and keeps it.
+            Form.lbHeaders.SelectedIndex = 1;
+            Assert.Equal("ItemNo", Form.lbDatabase.SelectedItem);
+            Assert.Equal("ItemNo", Lines()[1]);
 
             var dialogs = new Timer { Interval = 50 };
             dialogs.Tick += delegate

@@ -26,7 +26,7 @@ namespace SmartImport.Forms
                 lbDatabase.SelectedIndex = -1;
                 bAddCustom.Enabled = true;
             } 
-            else if (DBIndex == lbDatabase.SelectedIndex)
+            else if (map.DBColumn < 0)
             { 
                 Mapping.Remove(map);
                 DBIndex = lbDatabase.SelectedIndex;
@@ -440,7 +440,8 @@ namespace SmartImport.Forms
             }
 
             // Draw the text
-            e.Graphics.DrawString(lbHeaders.Items[e.Index].ToString(), e.Font, myBrush, e.Bounds, StringFormat.GenericDefault);
+            if (e.Index > -1 && e.Index < lbHeaders.Items.Count)
+                e.Graphics.DrawString(lbHeaders.Items[e.Index].ToString(), e.Font, myBrush, e.Bounds, StringFormat.GenericDefault);
             // If the ListBox has focus, draw a focus rectangle around the selected item.
             e.DrawFocusRectangle();
         }
