@@ -120,7 +120,7 @@ namespace SmartImport.Forms
         }
 
         /// <summary>
-        /// Returns the mapping for all custom code fields (above 20)
+        /// Returns the mapping for all custom code fields (above 21)
         /// </summary>
         public List<Map> CCMapping
         {
@@ -128,8 +128,8 @@ namespace SmartImport.Forms
             {
                 List<Map> retValue;
 
-                //Retrieve mapped columns with index above 20
-                List<Map> complete = this.Mapping.FindAll(delegate(Map m) { return m.DBColumn > 20; });
+                //Retrieve mapped columns with index above 21
+                List<Map> complete = this.Mapping.FindAll(delegate(Map m) { return m.DBColumn > 21; });
 
                 //Keep those with no matching code type
                 retValue = new List<Map>();
