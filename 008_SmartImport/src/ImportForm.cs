@@ -104,6 +104,10 @@ namespace SmartImport
             numExported = 0;
 
             string squery = GetQuery(filter);
+            if (squery == null)
+            {
+                return false;
+            }
 
             using (Conn = new SqlConnection(ShipWeightDatabase.ConnStr))
             {
