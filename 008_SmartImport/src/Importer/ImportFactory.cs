@@ -260,7 +260,8 @@ namespace SmartImport.Importer
                 {
                     ferror.SetError(FormatError.ErrorType.ITEMNONOTMAPPED);
                     GUIOutput.Log(form, ferror.GetErrorMessage("", ""), true);
-                    return (false);
+                    reader.Close();
+                    goto end;
                 }
 
                 PreviewForm swPreview = new PreviewForm();
