@@ -142,6 +142,7 @@ namespace SmartImport.Importer
 				_writeConn.Open();
 				_curDate = DateTime.Now;
 				_inserted = 0;
+				_batchProgress = 0;
 				int batchCount = 0;
 				int batchNumber = 0;
 				bool newBatch = true;
