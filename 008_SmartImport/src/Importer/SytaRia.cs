@@ -271,6 +271,7 @@ namespace SmartImport.Importer
 					if (!ShipWeightDatabase.CalcData(DB_table, out _totalWeight, out _momX, out _momY, out _momZ, out _lcg, out _tcg, out _vcg))
 					{
 						GUIOutput.Message(form, "Could not calculate item data for deduction", "Deduction", MessageBoxButtons.OK);
+						ImportComplete();
 						return;
 					}
 					// Positive when the import removed weight. The deduction item holds the
@@ -612,24 +613,24 @@ namespace SmartImport.Importer
 								_rejected++;
 
 								//Get next row
-								row = reader.GetNextRow(ref increment, ref this.ferror);
 								this.ferror.Reset();
+								row = reader.GetNextRow(ref increment, ref this.ferror);
 								continue;
 							}
 							else if (this.ImportingFromShipConstructorAndCGOutOfBounds(this.fieldHeaders, row, ff))
 							{
 								_rejected++;
 
-								row = reader.GetNextRow(ref increment, ref this.ferror);
 								this.ferror.Reset();
+								row = reader.GetNextRow(ref increment, ref this.ferror);
 								continue;
 							}
 							else if (rdr.AddAssembly)
 							{
 								_rejected++;
 
-								row = reader.GetNextRow(ref increment, ref this.ferror);
 								this.ferror.Reset();
+								row = reader.GetNextRow(ref increment, ref this.ferror);
 								continue;
 							}
 							else
@@ -655,7 +656,7 @@ namespace SmartImport.Importer
 								}
 
 								//Only write data to database if no errors were encountered.
-								if (!ferror.AbortSeverity())
+								if (!ferror.IsError())
 								{
 									//Auto item
 									if (form.cbAutoItem.Checked)
@@ -681,7 +682,8 @@ namespace SmartImport.Importer
 
 									//Get next row
 									row = reader.GetNextRow(ref increment, ref this.ferror);
-								} // if (!ferror.AbortSeverity())
+								} // if (!ferror.IsError())
+								else break;
 							}
 						} // while (row != null && ... !Util.AbortImport)
 
