@@ -288,7 +288,7 @@ namespace SmartImport.Importer {
 								}
 							}
 
-							dupWeight = dupTemp;
+							dupWeight = dupTemp ?? dupWeight;
 
 							ferror.SetError(FormatError.ErrorType.DUPLICATEITEM);
 							_reportForm.AddErrorToTree(ferror);
