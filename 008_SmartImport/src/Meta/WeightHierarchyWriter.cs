@@ -18,9 +18,14 @@ namespace SmartImport.Meta
         {
             _form = form;
 
-            // If BuildWgtGrpTree returns null (unknown database prefix), WriteXML dereferences the
-            // node and throws.
-            WriteXML(WeightHierarchyReader.BuildWgtGrpTree(_form));
+            // If BuildWgtGrpTree returns null (unknown database prefix), no file is written.
+            TreeNode root = WeightHierarchyReader.BuildWgtGrpTree(_form);
+            if (root == null)
+            {
+                GUIOutput.Log(_form, "No weight group tree found; nothing exported." + Environment.NewLine, true);
+                return;
+            }
+            WriteXML(root);
 
         }
 
