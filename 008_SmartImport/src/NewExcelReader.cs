@@ -87,7 +87,7 @@ namespace SmartImport
             
             xlWorksheet = xlWorkbook.Sheets[currworksheet]; //Worksheet object to read from
             Object misValue = System.Reflection.Missing.Value;
-            ((Excel._Workbook)xlWorkbook).SaveAs("C:/temp/xmltest.xml", Excel.XlFileFormat.xlXMLSpreadsheet, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlNoChange,
+            ((Excel._Workbook)xlWorkbook).SaveAs(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".xml"), Excel.XlFileFormat.xlXMLSpreadsheet, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlNoChange,
 misValue, misValue, misValue, misValue, misValue);
             
             xlRange = xlWorksheet.UsedRange;
