@@ -26,6 +26,7 @@ namespace SmartImport.Readers
         public override void Close()
         {
             if (oreader != null && !oreader.IsClosed) oreader.Close();
+            if (objConn != null) objConn.Dispose();
         }
 
         private int GetFileReader(string XlsFile, ref OleDbDataReader objReader)
@@ -44,8 +45,8 @@ namespace SmartImport.Readers
                 // int is a direct unbox.
                 int count = (int)new OleDbCommand(strCountSheets, objConn).ExecuteScalar();
                 OleDbCommand OleConn = new OleDbCommand(strConn, objConn);
-                // The connection stays open for as long as the reader is read; Close only closes
-                // the reader.
+                // The connection stays open for as long as the reader is read; Close closes the
+                // reader and then the connection.
                 objReader = OleConn.ExecuteReader();
                 return count;
             }
