@@ -23,6 +23,7 @@ namespace SmartImport.Readers
         public override void Close()
         {
             if (oreader != null && !oreader.IsClosed) oreader.Close();
+            if (objConn != null) objConn.Close();
         }
 
         private int GetFileReader(string XlsFile, ref OleDbDataReader objReader)
