@@ -105,6 +105,8 @@ namespace SmartImport.Readers
                 catch (Exception e)
                 {
                     GUIOutput.Message("Can't open tree structure file: " + _form.creoAssemblyHierarchyFileTextBox.Text + " as text file." + System.Environment.NewLine + e.Message + System.Environment.NewLine + e.StackTrace);
+                    IsValidReader = false;
+                    return;
                 }
             }
 
@@ -171,6 +173,8 @@ namespace SmartImport.Readers
                         GUIOutput.Message(string.Format("Unable to parse creo item at row {0}", num_rows));
                         // A part line that cannot be parsed stops setup after the first pass, and
                         // the file is not reopened.
+                        al.Close();
+                        IsValidReader = false;
                         return;
                     }
                     if (SkipPart(item.PartName))
