@@ -109,14 +109,13 @@ namespace SmartImport.Readers.CreoTreestructure
                 }
 
                 int modelHeaderStartIdx = headerLine.IndexOf("Model Name");
-                // This fallback chain tests "< 2", not "< 0". A match at position 0 or 1 is still
-                // replaced by the next spelling, but only a final negative result is rejected
-                // below.
-                if (modelHeaderStartIdx < 2)
+                // Each further spelling is tried only while no match has been found, and a final
+                // negative result is rejected below.
+                if (modelHeaderStartIdx < 0)
                     modelHeaderStartIdx = headerLine.IndexOf("Model_Name");
-                if (modelHeaderStartIdx < 2)
+                if (modelHeaderStartIdx < 0)
                     modelHeaderStartIdx = headerLine.IndexOf("MODEL NAME");
-                if (modelHeaderStartIdx < 2)
+                if (modelHeaderStartIdx < 0)
                     modelHeaderStartIdx = headerLine.IndexOf("MODEL_NAME");
 
                 if (modelHeaderStartIdx < 0)
@@ -214,6 +213,10 @@ namespace SmartImport.Readers.CreoTreestructure
                     errOut += Environment.NewLine + ex.InnerException.Message;
                 GUIOutput.Log("Error when reading Creo treestructure file: " + errOut, true);
                 System.Windows.Forms.MessageBox.Show(errOut, "Error when reading Creo treestructure file", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+            }
+            finally
+            {
+                file.Dispose();
             }
             return false;
 
