@@ -983,11 +983,9 @@ namespace SmartImport.Readers.DataStructures
         protected string ParseInertiaMaster(string line)
         {
             List<string> list = SplitLine(line);
-            // Uses the last three tokens and skips the middle one. For example, "(KILOGRAM * M^2)"
-            // gives "(KILOGRAM" + "*" + "M^2)", and trimming the parentheses leaves
-            // "KILOGRAM*M^2". A unit written with a different number of tokens produces a
-            // different string.
-            INERTIA_Unit_Master = (list[list.Count - 3] + "*" + list[list.Count - 1]).Trim(new char[] { '(', ')' });
+            // The unit comes from the parentheses in the header line, as in the local version.
+            // For example, "(KILOGRAM * M^2)" gives "KILOGRAM*M^2".
+            INERTIA_Unit_Master = ParseUnit(line);
             INERTIA_Unit_LineNo_Master = CreoReader.FileLineNo;
             line = CreoReader.ReadFileLine();
             // Unlike the local version, this loop does not stop after the principal moments. It
