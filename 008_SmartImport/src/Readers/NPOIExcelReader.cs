@@ -63,8 +63,8 @@ namespace SmartImport.Readers
             var list = new List<string>();
             if (RowInd < Rows.Count)
             {
-                // Only cells that exist are listed, so an empty cell in the middle shifts the
-                // columns after it.
+                // Only cells that exist are listed, so empty strings are added for any missing
+                // cells before each one to keep the columns in place.
                 foreach (var cell in Rows[RowInd].Cells)
                 {
                     switch (cell.CellType)
@@ -79,17 +79,37 @@ namespace SmartImport.Readers
                         case CellType.String:
                             s = cell.StringCellValue;
                             break;
-                        // Formula, blank, error and boolean cells all come back as empty strings.
                         case CellType.Formula:
+                            switch (cell.CachedFormulaResultType)
+                            {
+                                case CellType.Numeric:
+                                    s = cell.NumericCellValue.ToString();
+                                    break;
+                                case CellType.String:
+                                    s = cell.StringCellValue;
+                                    break;
+                                case CellType.Boolean:
+                                    s = cell.BooleanCellValue.ToString();
+                                    break;
+                                default:
+                                    s = "";
+                                    break;
+                            }
+                            break;
+                        case CellType.Boolean:
+                            s = cell.BooleanCellValue.ToString();
+                            break;
+                        // Blank and error cells come back as empty strings.
                         case CellType.Blank:
                         case CellType.Error:
-                        case CellType.Boolean:
                             s = "";
                             break;
                         default:
                             s = "";
                             break;
                     }
+                    while (list.Count < cell.ColumnIndex)
+                        list.Add("");
                     list.Add(s);
                 }
                 RowInd++;
