@@ -78,7 +78,10 @@ namespace SmartImport.Readers
                 }
                 al.Close();
             }
-            al = File.OpenText(@file);
+            if (al != null)
+            {
+                al = File.OpenText(@file);
+            }
             if (al != null)
             {
                 for (int jj = 0; jj < form.nudHeaderRows.Value; jj++)
