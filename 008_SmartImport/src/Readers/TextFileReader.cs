@@ -43,9 +43,10 @@ namespace SmartImport.Readers
             }
             if (sreader != null)
             {
+                string headerLine = null;
                 if (form.nudHeaderRows.Value > 0)
                 {
-                    _fileHeaders = ReadFileHeaders(sreader.ReadLine());
+                    headerLine = sreader.ReadLine();
                 }
 
                 for (int jj = 1; jj < form.nudHeaderRows.Value; jj++)
@@ -65,6 +66,10 @@ namespace SmartImport.Readers
                         _apo = true;
                     }
                 }
+                if (headerLine != null)
+                {
+                    _fileHeaders = ReadFileHeaders(headerLine);
+                }
 
                 while (pLine != null)
                 {
@@ -76,7 +81,14 @@ namespace SmartImport.Readers
                 }
                 sreader.Close();
             }
-            sreader = File.OpenText(@file);
+            try
+            {
+                sreader = File.OpenText(@file);
+            }
+            catch (Exception)
+            {
+                sreader = null;
+            }
             if (sreader != null)
             {
                 for (int jj = 0; jj < form.nudHeaderRows.Value; jj++)
