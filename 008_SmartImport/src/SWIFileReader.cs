@@ -261,6 +261,11 @@ namespace SmartImport
 				return row;
 			}
 
+			if (_TCGIndex < 0 || _TCGIndex >= row.Count)
+			{
+				return row;
+			}
+
 			decimal? tcg = Util.ConvertToNumeric(row[_TCGIndex]);
 			if (!tcg.HasValue || Util.IsZero(tcg.Value))
 			{
