@@ -11,7 +11,8 @@ namespace SmartImport.Units
             CubicMeter,
             CubicMillimeter,
             CubicFoot,
-            CubicInch
+            CubicInch,
+            CubicCentimeter
         }
 
         /// <summary>

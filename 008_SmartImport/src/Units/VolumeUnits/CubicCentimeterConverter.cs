@@ -9,7 +9,7 @@ namespace SmartImport.Units.VolumeUnits
         {
             get
             {
-                return VolumeUnitType.CubicMillimeter;
+                return VolumeUnitType.CubicCentimeter;
             }
         }
 
