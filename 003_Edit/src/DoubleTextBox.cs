@@ -24,9 +24,9 @@ namespace Edit
 
             // Only single key characters are filtered, as in IntegerTextBox; the getter absorbs
             // whatever else gets through.
-            if (Char.IsDigit(e.KeyChar) || keyInput.Equals(decimalSep) || keyInput.Equals(negativeSign) || e.KeyChar == '\b')
+            if (Char.IsDigit(e.KeyChar) || keyInput.Equals(decimalSep) || keyInput.Equals(negativeSign) || e.KeyChar == '\b' || e.KeyChar == '\x01' || e.KeyChar == '\x03' || e.KeyChar == '\x16' || e.KeyChar == '\x18')
             {
-                // Digits, the decimal separator, the sign and Backspace are OK
+                // Digits, the decimal separator, the sign, Backspace, select all, copy, paste and cut keys are OK
             }
             else
             {
