@@ -169,7 +169,8 @@ namespace SmartImport.Calculations
                 ipos = ps.IndexOf("[C");
                 if (ipos > -1)
                 {
-                    sCCol = ps.Substring(ps.IndexOf("[C"), 5);
+                    int iend = ps.IndexOf("]", ipos);
+                    sCCol = iend > -1 ? ps.Substring(ipos, iend - ipos + 1) : ps.Substring(ipos);
                     // Clean and convert field syntax '[C24]' -> case when isnumeric([C24])=1 then convert(real,[C24]) else 0 end
                     sCCPos = " case when isnumeric(" + sCCol + ")=1 then convert(real," + sCCol + ") else 0 end ";
                     sStrRes = ps.Replace(sCCol, sCCPos);
