@@ -176,12 +176,12 @@ namespace ELBEZO
 
         public ILine2d_DG Clone()
         {
-            // Origin and Direction are handed over as references, so the clone may share objects
-            // with this line.
+            // Origin and Direction are handed over as copies, so the clone shares no objects with
+            // this line.
             ILine2d_DG newLine = new ObjGeneratorDg().Create<ILine2d_DG>();
             //copy all members 
-            newLine.Origin = m_origin;
-            newLine.Direction = m_direction;
+            newLine.Origin = new T2DDg(m_origin);
+            newLine.Direction = new T2DDg(m_direction);
             return newLine;
         }
 

@@ -218,10 +218,9 @@ namespace ELBEZO
 			// Creating the generator starts the native modules each time Clone is called.
 			var iGen = new ObjGeneratorDg();
 			var ret = iGen.Create<ILine_DG>();
-			// The interface object receives this line's own point and vector references, which the
-			// interface setters may or may not copy.
-			ret.Origin = this.m_origin;
-			ret.Direction = this.m_direction;
+			// The interface object receives copies, so moving either line leaves the other in place.
+			ret.Origin = new PointDg(this.m_origin);
+			ret.Direction = new VectDg(this.m_direction);
 			return ret;
 		}
 
