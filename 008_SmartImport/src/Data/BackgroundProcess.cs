@@ -46,9 +46,9 @@ namespace SmartImport.Data
         private static ImportForm form;
         private static string DB_table;
         private static BackgroundWorker bgw;
-        private static SytaRia importer;
+        private static ItemImporter importer;
 
-        public static void SytaRia(ImportForm _form, string _DB_table, List<string> headers, bool itemNoMapped, FormatError ferror)
+        public static void ItemImporter(ImportForm _form, string _DB_table, List<string> headers, bool itemNoMapped, FormatError ferror)
         {
             form = _form;
             GUIOutput.BackGround = true;
@@ -62,7 +62,7 @@ namespace SmartImport.Data
             bgp = new BackgroundProgress(_form);
             bgw.ProgressChanged += new ProgressChangedEventHandler(bgp.ReportProgress);
             
-            importer = new SytaRia(form, DB_table, headers, itemNoMapped, ferror);
+            importer = new ItemImporter(form, DB_table, headers, itemNoMapped, ferror);
         }
 
         public static void StartImport()

@@ -109,7 +109,7 @@ namespace SmartImport.Importer
                 ShipWeightDatabase.FirstAvailableUniqueNoInPlayground = ShipWeightDatabase.GetFirstAvailableUniqueNoInPlayground();
             }
 
-            var importDialog = new SytaRia(form, DBTable, headers, itemNoMapped, ferror);
+            var importDialog = new ItemImporter(form, DBTable, headers, itemNoMapped, ferror);
             importDialog.StartImport();
         }
 

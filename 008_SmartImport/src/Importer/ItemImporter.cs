@@ -10,7 +10,7 @@ using System.IO;
 
 namespace SmartImport.Importer
 {
-	public class SytaRia
+	public class ItemImporter
 	{
 		public int NumRows { get; private set; }
 		public int RowNumber { get; private set; }
@@ -28,7 +28,7 @@ namespace SmartImport.Importer
 
 		private int _rejected = 0;
 
-		public SytaRia(ImportForm _form, string _DB_table, List<string> _headers, bool _itemNoMapped, FormatError _ferror)
+		public ItemImporter(ImportForm _form, string _DB_table, List<string> _headers, bool _itemNoMapped, FormatError _ferror)
 		{
 			this.form = _form;
 			this.DB_table = _DB_table;
