@@ -225,26 +225,24 @@ namespace SmartImport.Forms
             // Cleared before each run, so suggestions from a previously loaded sheet do not carry
             // over.
             ProvisionalFieldMapper.Clear();
-            Dictionary<string, string> suggested_headerToDatabaseFieldMapping;
-            suggested_headerToDatabaseFieldMapping = ProvisionalFieldMapper.GetSuggestedMapping(headers);
+            Dictionary<string, string> suggested_databaseFieldToHeaderMapping;
+            suggested_databaseFieldToHeaderMapping = ProvisionalFieldMapper.GetSuggestedMapping(headers);
             #endregion
 
             int databaseFieldIndex; 
             int headerIndex;
             // Suggestions replace every mapping, including any the user added by hand.
             Mapping.Clear();
-            foreach (string headerField in suggested_headerToDatabaseFieldMapping.Keys)
+            foreach (string databaseField in suggested_databaseFieldToHeaderMapping.Keys)
             {
-                string databaseField = suggested_headerToDatabaseFieldMapping[headerField];
-                // The dictionary maps a header name to a database field name, yet this lookup is
-                // fed the header key and the header lookup below is fed the value. Both indexes
-                // depend on that pairing, so swapping either argument alone changes which columns
-                // end up mapped.
-                databaseFieldIndex = GetDatabaseFieldIndex(headerField);
+                string headerField = suggested_databaseFieldToHeaderMapping[databaseField];
+                // The dictionary maps a database field name to a header name, so this lookup is
+                // fed the key and the header lookup below is fed the value.
+                databaseFieldIndex = GetDatabaseFieldIndex(databaseField);
                 // IndexOf returns -1 when the name is not in lbHeaders, and the map is still added
                 // with that index. RefreshMappingList skips such entries because it only lists
                 // indexes inside both list bounds.
-                headerIndex = lbHeaders.Items.IndexOf(databaseField);
+                headerIndex = lbHeaders.Items.IndexOf(headerField);
                 // The hashtable keeps each database field to at most one suggested mapping; the
                 // first header in dictionary order that resolves to a field wins, and later ones
                 // are dropped.
@@ -252,7 +250,7 @@ namespace SmartImport.Forms
                 {
                     // FilterMap runs before the new map is added, so an existing Weight or
                     // UnitWeight mapping is removed first and the two never stay mapped together.
-                    FilterMap(lbDatabase.Items[databaseFieldIndex], databaseField);
+                    FilterMap(lbDatabase.Items[databaseFieldIndex], headerField);
                     Mapping.Add(new Map(databaseFieldIndex, headerIndex));
                     takenDBFieldsHashTable.Add(databaseFieldIndex, 1);
                 }
