@@ -982,7 +982,7 @@ namespace SmartImport.Readers.DataStructures
 
         protected string ParseInertiaMaster(string line)
         {
-            List<string> list = SplitLine(line);
+            SplitLine(line);
             // The unit comes from the parentheses in the header line, as in the local version.
             // For example, "(KILOGRAM * M^2)" gives "KILOGRAM*M^2".
             INERTIA_Unit_Master = ParseUnit(line);
