@@ -18,13 +18,13 @@ install_missing() {
 }
 
 # Starts the SQL Server stand-in (stubs/SqlServer, built by test.sh) on SQL_PORT (default 14330,
-# or the next free port), on a fresh data folder with the schema and seed of 008_SmartImport/Database,
+# or the next free port), on a fresh data folder with the schema and seed of SmartImport/Database,
 # writes the HKLM values the programs read, and stops the server when the calling script exits.
 # Exports SQL_PORT, SQL_SERVER (127.0.0.1,<port>), SQL_USER, SQL_PASSWORD (the SQL login).
 start_standins() {
     local root db data i
     root="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
-    db="$root/008_SmartImport/Database"
+    db="$root/SmartImport/Database"
     if [ -z "${SQL_PORT:-}" ]; then
         SQL_PORT=14330
         while (exec 3<>"/dev/tcp/127.0.0.1/$SQL_PORT") 2>/dev/null; do SQL_PORT=$((SQL_PORT + 1)); done

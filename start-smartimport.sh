@@ -8,13 +8,13 @@ cd "$(dirname "$0")"
 . ./env.sh
 
 install_missing
-dotnet build 008_SmartImport/SmartImport.csproj -nologo -v q || exit 1
+dotnet build SmartImport/SmartImport.csproj -nologo -v q || exit 1
 dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q || exit 1
 start_standins || exit 1
 
 arg='TestProject$SW00_ProjectDB$Administrator$1qaw3edr$SYS$SHIPWEIGHT'
 if [ -n "${DISPLAY:-}" ]; then
-    mono 008_SmartImport/bin/Debug/net48/SmartImport.exe "$arg"
+    mono SmartImport/bin/Debug/net48/SmartImport.exe "$arg"
 else
-    xvfb-run -a mono 008_SmartImport/bin/Debug/net48/SmartImport.exe "$arg"
+    xvfb-run -a mono SmartImport/bin/Debug/net48/SmartImport.exe "$arg"
 fi

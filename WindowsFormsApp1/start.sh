@@ -5,8 +5,8 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 . ./env.sh
 install_missing
-exe=007_WindowsFormsApp1/bin/Debug/net48/WindowsFormsApp1.exe
-[ -f "$exe" ] || dotnet build 007_WindowsFormsApp1/WindowsFormsApp1.csproj -nologo -v q
+exe=WindowsFormsApp1/bin/Debug/net48/WindowsFormsApp1.exe
+[ -f "$exe" ] || dotnet build WindowsFormsApp1/WindowsFormsApp1.csproj -nologo -v q
 [ -f stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll ] || dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q
 start_standins
 if [ -n "${DISPLAY:-}" ]; then
