@@ -282,8 +282,14 @@ namespace SmartImport
             Table.Clear();
         }
 
+        /// <summary>
+        /// The key that inserts and updates are queued under: the GUID for XML and ShipConstructor
+        /// imports, which IsDuplicate matches by GUID, and the key fields for all others.
+        /// </summary>
         protected string CalcDataKey()
         {
+            if (form.rbFulcrumXML.Checked || Util.ShipConstructorImport)
+                return data[Util.GUIDField].ToString();
             return ShipWeightDatabase.MakeKey(data, ShipWeightDatabase.KeyFields);
         }
 
@@ -559,9 +565,7 @@ namespace SmartImport
                 // Add missing key fields as empty strings
                 if (!data.ContainsKey(key))
                     data.Add(key, "");
-            string data_key = (form.rbFulcrumXML.Checked || Util.ShipConstructorImport)
-                              ? data[Util.GUIDField].ToString()
-                              : CalcDataKey();
+            string data_key = CalcDataKey();
 
             // In edit mode, weight fields missing from the import are filled from the existing
             // database row before the defaults below are applied. Otherwise the defaults would
