@@ -145,7 +145,11 @@ namespace SmartImport.Exporters
                     RowInd++;
                 }
 
-                PostExport();
+                if (!PostExport())
+                {
+                    Form.exportProgressBar.Maximum = 0;
+                    return false;
+                }
             }
             catch (Exception)
             {

@@ -60,7 +60,10 @@ namespace SmartImport.Exporters
                     ProgressBar.PerformStep();
                     ++RowInd;
                 }
-                PostExport();
+                if (!PostExport()) {
+                    ProgressBar.Maximum = 0;
+                    return false;
+                }
 
             } catch (Exception) {
                 ProgressBar.Maximum = 0;

@@ -107,7 +107,7 @@ namespace SmartImport.Exporters
             return true;
         }
 
-        public void CleanUp()
+        public bool CleanUp()
         {
             try
             {
@@ -116,15 +116,20 @@ namespace SmartImport.Exporters
                 if (_fileStream != null)
                     _fileStream.Close();
             }
-            catch { }
+            catch (Exception e)
+            {
+                MessageBox.Show(string.Format("Error when writing to file {0}.{1}{2}", File, Environment.NewLine, e.Message), "Export error");
+                return false;
+            }
+            return true;
         }
 
         public override bool DoPostExport()
         {
             try
             {
-                PostSheet();
-                CleanUp();
+                if (!PostSheet() || !CleanUp())
+                    return false;
             }
             catch (Exception e)
             {

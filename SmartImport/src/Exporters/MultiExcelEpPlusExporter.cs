@@ -110,8 +110,7 @@ namespace SmartImport.Exporters
                 }
             }
             Form.exportProgressBar.Value = Form.exportProgressBar.Maximum;
-            _excelEPPlusExporter.CleanUp();
-            return true;
+            return _excelEPPlusExporter.CleanUp();
         }
 
         private bool ExportWeightGroup(string wgtGrp)
