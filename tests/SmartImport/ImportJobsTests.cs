@@ -359,6 +359,28 @@ namespace Tests.SmartImport
             }
         }
 
+        // The weight group tree as the weight group export writes it: each group under its parent,
+        // whatever the order of the rows.
+        [Fact]
+        public void WeightGroupExportWritesGroupsAddedLaterUnderTheirParents()
+        {
+            using (var s = new ImportScene())
+            {
+                try
+                {
+                    Window.Sql("INSERT INTO SWSystem.dbo.POST (sPostID, sPostName, sPostOver, SystemID) VALUES ('400', 'Outfit', '', 'SYS'), ('350', 'Deck', '400', 'SYS'), ('360', 'Rails', '350', 'SYS')");
+                    s.Form.wgtExportFile.Text = Path.Combine(s.Dir, "groups.xml");
+                    global::SmartImport.Meta.WeightHierarchyWriter.WriteToXML(s.Form);
+
+                    Assert.Contains("<FullAssemblyName>400/350/360</FullAssemblyName>", File.ReadAllText(s.Form.wgtExportFile.Text));
+                }
+                finally
+                {
+                    Window.Sql("DELETE FROM SWSystem.dbo.POST WHERE sPostID IN ('350', '360', '400')");
+                }
+            }
+        }
+
         // The limits of the mapping: "Halt when exceeding limits" stops the import before anything is
         // written, "Log items exceeding limits" imports and reports them, once.
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using SmartImport.Forms;
@@ -138,6 +139,9 @@ namespace SmartImport.Meta
                 }
             }
 
+            // The rows come in no set order, and BuildTree finds each parent by binary search, so
+            // they are sorted by weight group first, compared as the search compares them.
+            parsingList = new ArrayList(parsingList.Cast<TreeNode>().OrderBy(n => n.Name, StringComparer.CurrentCulture).ToArray());
             return BuildTree(parsingList);
         }
 
