@@ -33,6 +33,31 @@ namespace Tests.SmartImport
             }
         }
 
+        // A sheet as Excel saves it, its used range starting at column B, with a description of
+        // formatted parts: the import reads the columns the preview shows, and the whole text.
+        [Fact]
+        public void AssistantImportsASheetFromItsFirstUsedColumnWithFormattedText()
+        {
+            using (var s = new ImportScene())
+            {
+                s.Form.openFileDialog1.FileName = Path.Combine(s.Dir, "fromB.xlsx");
+                using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(s.Form.openFileDialog1.FileName)))
+                {
+                    var sheet = package.Workbook.Worksheets.Add("Items");
+                    sheet.Cells["B1"].LoadFromArrays(new[] { Header, new object[] { "110", "1", null, 1500, 10, 0, 0.5 } });
+                    sheet.Cells["D2"].RichText.Add("Keel ");
+                    sheet.Cells["D2"].RichText.Add("plate").Bold = true;
+                    package.Save();
+                }
+                s.Call("openFileDialog1_FileOk");
+                s.Click(s.Form.bSelectSheet);
+                Assert.Equal("Keel plate", s.Form.CurrentImport.ExcelSheet.Rows[0][2]);
+                s.Click(s.Form.importItemsButton);
+
+                Assert.Equal(new[] { "110 1 Keel plate 1500 10 0 0.5" }, ImportScene.Rows("WgtGrp, ItemNo, Description, Weight, LCG, TCG, VCG"));
+            }
+        }
+
         // An .xls file goes through Excel (the stand-in over NPOI), whatever the case of its
         // extension; a formula gives its value.
         [Fact]

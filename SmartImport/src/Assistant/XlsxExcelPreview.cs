@@ -152,6 +152,11 @@ namespace SmartImport.Assistant
                             cellText = sst_item.Text.Text;
                         }
                     }
+                    else
+                    {
+                        // Text with formatted parts is held in runs.
+                        cellText = sst_item.InnerText;
+                    }
                 }
             }
             else

@@ -38,7 +38,7 @@ namespace SmartImport.Readers
             {
                 _sheet = (WorksheetPart)_doc.WorkbookPart.GetPartById(sheet.Id);
                 int numRows, numCols;
-                GetDimension(_sheet, out numRows, out numCols);
+                GetDimension(_sheet, out numRows, out numCols, out _);
                 // Row counts are summed over all sheets. One extra reader per sheet stays open for
                 // the later streaming.
                 TotalRows += numRows;

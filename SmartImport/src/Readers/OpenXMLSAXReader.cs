@@ -22,6 +22,7 @@ namespace SmartImport.Readers
         protected OpenXmlReader _reader;
         protected int RowInd;
         protected int NumCols;
+        protected int FirstCol = 1;
         protected int TotalRows;
         protected List<string> _fileHeaders;
 
@@ -76,7 +77,7 @@ namespace SmartImport.Readers
             }
             // Sizes come from the sheet's dimension element when present, or from counting rows
             // when it is missing.
-            GetDimension(_sheet, out TotalRows, out NumCols);
+            GetDimension(_sheet, out TotalRows, out NumCols, out FirstCol);
 
             NumRows = TotalRows - (int)form.nudHeaderRows.Value;
 
@@ -163,11 +164,13 @@ namespace SmartImport.Readers
         /// <summary>
         /// Returns true only when the dimension element gave a row count. When it did not, rows are
         /// counted by a full scan and false is returned, but numRows still holds that count.
+        /// firstCol is the 1-based first column of the dimension's range, or 1 without one.
         /// </summary>
-        public static bool GetDimension(WorksheetPart sheet, out int numRows, out int numCols)
+        public static bool GetDimension(WorksheetPart sheet, out int numRows, out int numCols, out int firstCol)
         {
             numRows = 0;
             numCols = 0;
+            firstCol = 1;
             using (OpenXmlReader reader = OpenXmlReader.Create(sheet))
             {
                 while (reader.Read())
@@ -185,6 +188,7 @@ namespace SmartImport.Readers
                         }
                         else
                         {
+                            firstCol = ConvertColNameToNumber(GetColRef(sd.Reference));
                             break;
                         }
                     }
@@ -349,11 +353,11 @@ namespace SmartImport.Readers
                             //the same fun way--in another collection of properties.
                             if (c.DataType != null && c.DataType == CellValues.SharedString)
                             {
-                                value = workbookPart.SharedStringTablePart.SharedStringTable.Elements<SharedStringItem>().ElementAt(int.Parse(c.CellValue.InnerText)).Text.Text;
+                                value = workbookPart.SharedStringTablePart.SharedStringTable.Elements<SharedStringItem>().ElementAt(int.Parse(c.CellValue.InnerText)).InnerText;
                             }
                             else
                             {
-                                value = c.CellValue.InnerText;
+                                value = c.CellValue == null ? "" : c.CellValue.InnerText;
                             }
                             row.Add(value);
                             s.Append(value);
@@ -454,6 +458,11 @@ namespace SmartImport.Readers
                                 {
                                     value = item.Text.Text;
                                 }
+                                else if (item != null && item.Elements<Run>().Any())
+                                {
+                                    // Text with formatted parts is held in runs.
+                                    value = item.InnerText;
+                                }
                                 else
                                 {
                                     GUIOutput.Log(form, $"Invalid data in row: {RowInd + 1}", true);
@@ -464,9 +473,10 @@ namespace SmartImport.Readers
                                 value = c.CellValue.InnerText;
                             }
 
-                            // The cell reference is 1-based and the array is 0-based. For example,
-                            // C5 goes to index 2.
-                            maxIndex = GetColIndex(c.CellReference) - 1;
+                            // Cells are placed from the first column of the sheet's used range, as
+                            // the preview shows them. For example, with the range starting at A, C5
+                            // goes to index 2.
+                            maxIndex = GetColIndex(c.CellReference) - FirstCol;
                             if (maxIndex > -1 && maxIndex < row.Count())
                             {
                                 row[maxIndex] = value;
