@@ -264,8 +264,9 @@ namespace Tests.SmartImport
         }
 
         // Fulcrum XML: parts matched to items by their GUID are updated, the others inserted; the
-        // items listed under DeletedItems are deleted; items from elsewhere (no GUID) stay. The
-        // preview of each import is accepted.
+        // items listed under DeletedItems are deleted; items from elsewhere (no GUID) stay; a part
+        // without one of the mapped attributes keeps the others. The preview of each import is
+        // accepted.
         [Fact]
         public void FulcrumXmlUpdatesByGuidAndDeletesTheListedItems()
         {
@@ -277,7 +278,8 @@ namespace Tests.SmartImport
                 s.Browse(s.File("first.xml", Fulcrum(
                     "<Part guid='g1' SWBS='111' ID='A1' Name='Plate' Weight='100' X='10'/>" +
                     "<Part guid='g2' SWBS='111' ID='A2' Name='Stiffener' Weight='20' X='11'/>" +
-                    "<Part guid='g3' SWBS='241' ID='B1' Name='Pump' Weight='300' X='30'/>")));
+                    "<Part guid='g3' SWBS='241' ID='B1' Name='Pump' Weight='300' X='30'/>" +
+                    "<Part guid='g5' SWBS='241' ID='B3' Name='Hatch' Weight='7'/>")));
                 s.Click(s.Form.btnImport);
                 s.Browse(s.File("second.xml", Fulcrum(
                     "<Part guid='g1' SWBS='112' ID='A1' Name='Plate' Weight='150' X='12'/>" +
@@ -285,7 +287,7 @@ namespace Tests.SmartImport
                     "<DeletedItems><PartID>g2</PartID></DeletedItems>")));
                 s.Click(s.Form.btnImport);
 
-                Assert.Equal(new[] { "112 A1 Plate 150 12 g1", "241 B1 Pump 300 30 g3", "241 B2 Valve 5 31 g4", "300 1  1  ", "300 2  1  " },
+                Assert.Equal(new[] { "112 A1 Plate 150 12 g1", "241 B1 Pump 300 30 g3", "241 B2 Valve 5 31 g4", "241 B3 Hatch 7 0 g5", "300 1  1  ", "300 2  1  " },
                     ImportScene.Rows("WgtGrp, ItemNo, Description, Weight, LCG, C05"));
                 Assert.DoesNotContain(s.Messages, m => m.StartsWith("Duplicate GUID"));
                 Assert.Contains("1 items will be inserted." + Environment.NewLine + "1 items will be updated." + Environment.NewLine + "1 items will be deleted.", s.Form.txtLog.Text);

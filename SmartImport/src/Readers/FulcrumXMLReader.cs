@@ -233,7 +233,7 @@ namespace SmartImport.Readers
         protected override String GetNextLine()
         {
             string vline = "";
-            string[] t = new string[XmlFieldMapping.rmapping.Count];
+            string[] t = new string[MappingView.Instance(form).ItemCount()];
             
             if (!xmlReader.EOF)
             {
@@ -326,7 +326,7 @@ namespace SmartImport.Readers
                 {
                     if (xmlReader.HasAttributes)
                     {
-                        t = new string[xmlReader.AttributeCount];
+                        t = new string[MappingView.Instance(form).ItemCount()];
                         for (int ii = 0; ii < xmlReader.AttributeCount; ii++)
                         {
                             xmlReader.MoveToAttribute(ii);
