@@ -19,6 +19,8 @@ namespace SmartImport
 		int col_count;
 
         private Excel.Worksheet xlWorksheet; //Worksheet object to read from
+        private Excel.Application xlApp;
+        private Excel.Workbook xlWorkbook;
 
         //data table methods
         private void fill_table() {
@@ -78,10 +80,10 @@ namespace SmartImport
 
         public NewExcelReader(string _file, ImportForm _form, string _DBTable, FormatError _ferror) : base(_file, _form, _DBTable, _ferror) {
             
-            Excel.Application xlApp = new Excel.Application();
+            xlApp = new Excel.Application();
             // Opened read-only; the worksheet is then picked by the name shown in the worksheet
             // list.
-            Excel.Workbook xlWorkbook = xlApp.Workbooks.Open(file,2, true, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            xlWorkbook = xlApp.Workbooks.Open(file,2, true, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             
             var currworksheet = form.listWorksheet.Text.ToString();
             
@@ -108,6 +110,16 @@ misValue, misValue, misValue, misValue, misValue);
             {
                 GetNextRow();
             }
+        }
+
+        /// <summary>
+        /// The workbook stays open while rows are read; closing the reader closes it and quits
+        /// Excel.
+        /// </summary>
+        public override void Close()
+        {
+            xlWorkbook.Close(false);
+            xlApp.Quit();
         }
 
         /// <summary>

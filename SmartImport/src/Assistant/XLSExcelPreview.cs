@@ -18,7 +18,8 @@ namespace SmartImport.Assistant
         private Workbook xlWorkbook;
 
         /// <summary>
-        /// Static, so every preview instance shares and replaces the same application reference.
+        /// Static, so every preview instance shares and replaces the same application reference;
+        /// a new preview quits the application of the one before.
         /// </summary>
         public static Application xlApp;
 
@@ -43,6 +44,7 @@ namespace SmartImport.Assistant
             // then returns with Sheets left unset.
             try
             {
+                xlApp?.Quit();
                 xlApp = new Application();
             }
             catch (Exception)
