@@ -217,15 +217,15 @@ public class RangeDg
 		Set(c-0.5* length, c + 0.5 * length); 
 	}
 	/// <summary>
-	/// The limit argument is only validated. Both valid values keep the centre, just like
-	/// SetLengthKeepCenter.
+	/// Keeps the end that limit names (0 the minimum, 1 the maximum, as GetLimit); other values
+	/// leave the range as it is.
 	/// </summary>
 	public void SetLengthKeepLimit(double length, int limit) 
 	{ 
 		if (limit != 0 && limit != 1)
 			return;
-		double c = GetCenter(); 
-		Set(c-0.5* length, c + 0.5 * length); 
+		double c = GetLimit(limit); 
+		Set(limit == 0 ? c : c - length, limit == 0 ? c + length : c); 
 	}
 	public void SetMinKeepLength(double min) { double l = GetLength(); Set(min, min + l); }
 	public void SetMaxKeepLength(double max) { double l = GetLength(); Set(max - l, max); }
@@ -467,7 +467,7 @@ public class RectangleDg
 	/// <summary>
 	/// Classifies with a 1e-10 tolerance per axis. Outside, Corner and Edge depend on the declared
 	/// order of the RangeLocation values: the code assumes Before and After sort at or above
-	/// Before, and the end values sort between FirstEnd and Before.
+	/// Before, and the end values sort from FirstEnd up to Before.
 	/// </summary>
 	public RectangleLocation GetPointLocation(double x, double y)
 	{
@@ -478,8 +478,8 @@ public class RectangleDg
 		RangeLocation r2 = m_range[1].GetPointLocation(y, d);
 		if ((int)r1 >= (int)RangeLocation.Before || (int)r2 >= (int)RangeLocation.Before)
 			return RectangleLocation.Outside;
-		if ((int)r1 > (int)RangeLocation.FirstEnd && (int)r1 < (int)RangeLocation.Before &&
-			(int)r2 > (int)RangeLocation.FirstEnd && (int)r2 < (int)RangeLocation.Before)
+		if ((int)r1 >= (int)RangeLocation.FirstEnd && (int)r1 < (int)RangeLocation.Before &&
+			(int)r2 >= (int)RangeLocation.FirstEnd && (int)r2 < (int)RangeLocation.Before)
 			return RectangleLocation.Corner;
 		return RectangleLocation.Edge;
 	}
@@ -829,8 +829,8 @@ class SettingsFile
 	public static string GetIntString(int nVal) { return nVal.ToString(); }
 	public static string GetBoolString(bool bVal) { return bVal ? "true" : "false"; }
 	/// <summary>
-	/// Writes comma-separated values with one decimal, which SetColor's space split does not read
-	/// back. Rounding to F1 also loses precision: 199/255 is written as 0.8.
+	/// Writes space-separated values with one decimal, as SetColor reads them. Rounding to F1
+	/// loses precision: 199/255 is written as 0.8.
 	/// </summary>
 	public static string GetColorString(System.Drawing.Color clr, bool bIncludeAlpha)
 	{ 
@@ -838,9 +838,9 @@ class SettingsFile
 		if(bIncludeAlpha)
 		{ 
 		    float a = clr.A / 255.0f;
-		    return r.ToString("F1")+","+g.ToString("F1")+","+b.ToString("F1")+","+a.ToString("F1");
+		    return r.ToString("F1")+" "+g.ToString("F1")+" "+b.ToString("F1")+" "+a.ToString("F1");
 		}
-		return r.ToString("F1")+","+g.ToString("F1")+","+b.ToString("F1");
+		return r.ToString("F1")+" "+g.ToString("F1")+" "+b.ToString("F1");
 	}
 
 	public virtual string GetValueString(string strName) { return string.Empty; }

@@ -68,6 +68,17 @@ namespace Tests.DG
             }
         }
 
+        // The design view's capture settings: the background colour as written reads back.
+        [Fact]
+        public void Capture_settings_read_back_the_background_colour_they_write()
+        {
+            var settings = typeof(ELBEZO.ELBEZO).Assembly.GetType("ELBEZO.SettingsCapture");
+            object capture = System.Activator.CreateInstance(settings);
+            object written = settings.BaseType.GetMethod("GetColorString").Invoke(null, new object[] { Color.FromArgb(255, 127, 0), false });
+            settings.GetMethod("Set").Invoke(capture, new[] { "ColorBackgr", written });
+            Assert.Equal(Color.FromArgb(255, 127, 0).ToArgb(), ((Color)settings.GetField("m_clrBackgr").GetValue(capture)).ToArgb());
+        }
+
         [Fact]
         public void A_menu_command_raises_MenuEvent_and_a_cancel_stops_it()
         {

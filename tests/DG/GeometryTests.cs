@@ -64,6 +64,12 @@ namespace Tests.DG
             Near(0, rect.Dist(new T2DDg(1, 1), out T2DDg nearest));
             Near(5, rect.Dist(new T2DDg(7, 6), out nearest));
             Assert.True(nearest.Is(4, 2, 1e-9));
+
+            Assert.Equal(RectangleLocation.Open, rect.GetPointLocation(1, 1));
+            Assert.Equal(RectangleLocation.Edge, rect.GetPointLocation(0, 1));
+            Assert.Equal(RectangleLocation.Corner, rect.GetPointLocation(0, 0));
+            Assert.Equal(RectangleLocation.Corner, rect.GetPointLocation(4, 2));
+            Assert.Equal(RectangleLocation.Outside, rect.GetPointLocation(5, 1));
         }
 
         [Fact]
@@ -183,6 +189,11 @@ namespace Tests.DG
             Assert.True(r.IsIn(new RangeDg(1, 2)));
             Assert.False(r.IsIn(new RangeDg(1, 12)));
             Assert.False(r.IsInOpen(10, 1e-10));
+            var kept = new RangeDg(0, 10);
+            kept.SetLengthKeepLimit(4, 0);
+            Assert.True(kept.Is(0, 4));
+            kept.SetLengthKeepLimit(6, 1);
+            Assert.True(kept.Is(-2, 4));
             Near(150, new RangeDg(100, 200).Map(5, new RangeDg(0, 10)));
         }
     }
