@@ -587,7 +587,7 @@ namespace SmartImport
 
         /// <summary>
         /// CG fields are converted from metres and weights from kilograms. CSV output always uses a
-        /// dot as the decimal separator.
+        /// dot as the decimal separator of numbers; text is kept as it is.
         /// </summary>
         public object ExportFormat(object oval, string field)
         {
@@ -612,7 +612,7 @@ namespace SmartImport
                     break;
             }
 
-            if (Form.rbExpCsv.Checked)
+            if (Form.rbExpCsv.Checked && !(ret is string))
             {
                 ret = Util.CommaToDot(ret.ToString());
             }
