@@ -13,5 +13,5 @@ public class KgTimesMeterTimesInchesConverter : InertiaUnitConverter
     /// </summary>
     public override double Multiplier => 39.37007874016;
 
-    public override string CreoUnitSymbol => "LBFSEC^2/IN*INCH^2";
+    public override string CreoUnitSymbol => "KILOGRAM*M*INCH";
 }
