@@ -224,8 +224,10 @@ public class RangeDg
 	{ 
 		if (limit != 0 && limit != 1)
 			return;
-		double c = GetLimit(limit); 
-		Set(limit == 0 ? c : c - length, limit == 0 ? c + length : c); 
+		if (limit == 0)
+			Set(m_min, m_min + length);
+		else
+			Set(m_max - length, m_max);
 	}
 	public void SetMinKeepLength(double min) { double l = GetLength(); Set(min, min + l); }
 	public void SetMaxKeepLength(double max) { double l = GetLength(); Set(max - l, max); }
